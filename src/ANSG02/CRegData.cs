@@ -1,0 +1,97 @@
+using System;
+
+namespace LandeNix.ANSG02
+{
+    class CRegData
+    {
+        public string Addr
+        {
+            set { m_sAddr = value; }
+            get { return m_sAddr; }
+        }
+        public string Value
+        {
+            set { m_sValue = value; }
+            get { return m_sValue; }
+        }
+        public bool IsRegDebug
+        {
+            get { return m_bDebug; }
+        }
+        public bool IsComEN
+        {
+            get { return m_bComEN; }
+        }
+        public string[] BitName
+        {
+            get { return m_saBName; }
+        }
+        public bool[] BitEnable
+        {
+            set
+            {
+                for (int i = 0; i < 8; i++)
+                    m_baBEnable[i] = value[i];
+            }
+            get { return m_baBEnable; }
+        }
+
+        //######################################################
+        private string m_sAddr = "";
+        private string m_sValue = "";
+        private string[] m_saBName = new string[8];
+        private bool[] m_baBEnable = new bool[8];
+        private bool m_bComEN;
+        private bool m_bDebug;
+        //######################################################
+        public CRegData()
+        {
+            m_sAddr = "00";
+            m_sValue = "00";
+            m_bComEN = false;
+            m_bDebug = false;
+            for (int i = 0; i < 8; i++)
+            {
+                m_saBName[i] = "";
+                m_baBEnable[i] = true;
+            }
+        }
+        public CRegData(string addr, string value, bool comEn, bool debug, string[] bit_name)
+        {
+            m_sAddr = addr;
+            m_sValue = value;
+            m_bComEN = comEn;
+            m_bDebug = debug;
+            for (int i = 0; i < 8; i++)
+            {
+                m_saBName[i] = bit_name[i];
+                m_baBEnable[i] = true;
+            }
+        }
+        public CRegData(CRegData cr)
+        {
+            m_sAddr = cr.m_sAddr;
+            m_sValue = cr.m_sValue;
+            m_bComEN = cr.m_bComEN;
+            m_bDebug = cr.m_bDebug;
+            Array.Copy(cr.m_saBName, m_saBName, 8);
+        }
+        public void SetVal_BitCheck(string val)
+        {
+            bool[] b1 = new bool[8];
+            bool[] b2 = new bool[8];
+            BLib.CFun.IntToBinArr(Convert.ToInt16(m_sValue, 16), b1);
+            BLib.CFun.IntToBinArr(Convert.ToInt16(val, 16), b2);
+
+            for (int i = 0; i < 8; i++)
+            {
+                //bit 순서 7~0 -> 0~7
+                if (m_baBEnable[7 - i])
+                {
+                    b1[i] = b2[i];
+                }
+            }
+            m_sValue = BLib.CFun.BinArrToInt(b1).ToString("X2");
+        }
+    }
+}
