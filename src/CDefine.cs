@@ -13,7 +13,7 @@ namespace LandeNix
 		public static LOGIN_ID T_LoginID = LOGIN_ID.None;
 		public static String T_ComPort = "";
 		//IC SETTING
-		public enum ADIC { None = -1, ANSG04, ANSG08 };
+		public enum ADIC { None = -1, ANSG04, ANSG08, ANSG06 };
 		public static ADIC T_ICKind = ADIC.None;
 		public static ADIC T_ICKind_Chg = ADIC.None;
 		//ETC
@@ -25,7 +25,7 @@ namespace LandeNix
 
 		/// <summary>
 		/// Appends to T_GODList without clearing it, so each call adds listCount more entries.
-		/// ANSG04 gives 6 channels (CH0-3, DM1, DM2), ANSG08 gives 10, and None leaves the list
+		/// ANSG04 gives 6 channels (CH0-3, DM1, DM2), ANSG08 gives 10, ANSG06 gives 8, and None leaves the list
 		/// unchanged.
 		/// </summary>
 		public static void Init()
@@ -38,6 +38,9 @@ namespace LandeNix
 					break;
 				case ADIC.ANSG08:
 					listCount = 10;
+					break;
+				case ADIC.ANSG06:
+					listCount = 8;
 					break;
 			}
 			for (int ch = 0; ch < listCount; ch++)

@@ -95,7 +95,7 @@ namespace LandeNix.ANSG04
         //Name    : CRegData(string addr, string value, bool comEn, bool debug, string[] bit_name)
         //Function: CRegData 클래스의 초기화 생성자.
         //==============================================================//
-        public CRegData(string addr, string value, bool comEn, bool debug, string[] bit_name)
+        public CRegData(string addr, string value, bool comEn, bool debug, params string[] bit_name)
         {
             m_sAddr = addr;
             m_sValue = value;

@@ -59,7 +59,7 @@ namespace LandeNix.ANSG06
             }
         }
 
-        public CRegData(string addr, string value, bool comEn, bool debug, string[] bit_name)
+        public CRegData(string addr, string value, bool comEn, bool debug, params string[] bit_name)
         {
             m_sAddr = addr;
             m_sValue = value;
