@@ -2333,8 +2333,8 @@ namespace LandeNix
 
                 CChannelData CD = CDefineANSG04.T_MonitorData.GetData(idx);
 
-                //None 또는 ALL일때 터치 표시
-                if (CDefineANSG04.T_MDDisplay == CDefineANSG04.MDDisplay.None || CDefineANSG04.T_MDDisplay == CDefineANSG04.MDDisplay.ALL)
+                //Touch 또는 ALL일때 터치 표시
+                if (CDefineANSG04.T_MDDisplay == CDefineANSG04.MDDisplay.Touch || CDefineANSG04.T_MDDisplay == CDefineANSG04.MDDisplay.ALL)
                 {
                     if (CD.Touch)
                     {

@@ -25,7 +25,7 @@ namespace LandeNix.ANSG04
             {"0400", 0},
             {"0800", 1},
             {"1000", 2},
-            {"0100", 3}
+            {"2000", 3}
         };
 
         #endregion variable All

@@ -1,0 +1,139 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using LandeNix.ANSG04;
+using Xunit;
+
+namespace LandeNix.Tests
+{
+    public class ANSG04Tests
+    {
+        private static void Feed(params string[] replies)
+        {
+            foreach (string r in replies) CDefineANSG04.T_RecvDataQue.Enqueue(r);
+        }
+
+        private static bool Receive(Func<bool> until)
+        {
+            CRecvThread th = new CRecvThread();
+            return TestUtil.Receive(th.DoWork, th.Stop, until);
+        }
+
+        [Fact]
+        public void RegisterStrings_CountPrefixMatchesEntries()
+        {
+            CRegister reg = new CRegister();
+            try
+            {
+                foreach (var login in new[] { CDefine.LOGIN_ID.Admin, CDefine.LOGIN_ID.Engineer })
+                    foreach (bool debug in new[] { false, true })
+                    {
+                        CDefine.T_LoginID = login;
+                        CDefineANSG04.T_RegDebug = debug;
+                        string read = reg.getReadStr(), write = reg.getWriteStr(), eep = reg.getWriteStr_ICEEPRom();
+                        Assert.Equal(Convert.ToInt32(read.Substring(0, 2), 16), (read.Length - 2) / 2);
+                        Assert.Equal(Convert.ToInt32(write.Substring(0, 2), 16), (write.Length - 2) / 4);
+                        Assert.Equal(Convert.ToInt32(eep.Substring(0, 2), 16), (eep.Length - 2) / 4);
+                    }
+            }
+            finally
+            {
+                CDefine.T_LoginID = CDefine.LOGIN_ID.None;
+                CDefineANSG04.T_RegDebug = false;
+            }
+        }
+
+        [Fact]
+        public void RegisterReadReply_ReachesTableAndReplyQueue()
+        {
+            CDefineANSG04.T_Register = new CRegister();
+            CDefineANSG04.T_RPKQue.Clear();
+            // Noise before '$' and a reply split over two reads, as the serial port delivers it.
+            Feed("x$RR020533", "1A47#");
+            Assert.True(Receive(() => CDefineANSG04.T_RPKQue.Count > 0));
+            Assert.Equal("33", CDefineANSG04.T_Register.getData("05").Value);
+            Assert.Equal("47", CDefineANSG04.T_Register.getData("1A").Value);
+            Assert.Equal(CRPacket.PKKind.PK_REG_R, CDefineANSG04.T_RPKQue.Dequeue().Kind);
+        }
+
+        [Fact]
+        public void TouchMonitoringAlone_LightsTouchedChannelOnForm()
+        {
+            CDefine.T_LoginID = CDefine.LOGIN_ID.Admin;
+            CDefine.T_ICKind = CDefine.ADIC.ANSG04;
+            FormMainANSG04 f = new FormMainANSG04();
+            f.Show();
+            try
+            {
+                ToolStripMenuItem touch = TestUtil.Field<ToolStripMenuItem>(f, "MM_Touch");
+                touch.Checked = true;
+                TestUtil.Call(f, "MM_Touch_Click", touch, EventArgs.Empty);
+                Assert.Equal(CDefineANSG04.MDDisplay.Touch, CDefineANSG04.T_MDDisplay);
+
+                Feed("$RT0008#");
+                Assert.True(TestUtil.WaitFor(() => CDefineANSG04.T_MonitorData.GetData(3).Touch));
+                f.DisplayTouchPercent();
+                Assert.Equal(Color.DarkRed, TestUtil.Field<Label>(f, "LB_Ch3").BackColor);
+                Assert.NotEqual(Color.DarkRed, TestUtil.Field<Label>(f, "LB_Ch0").BackColor);
+            }
+            finally
+            {
+                TestUtil.Logout(f);
+                CDefineANSG04.T_MDDisplay = CDefineANSG04.MDDisplay.None;
+            }
+        }
+
+        [Fact]
+        public void PercentReadings_ReachCH3AveragedAndScaled()
+        {
+            CDefineANSG04.T_MonitorData = new CMonitorData();
+            CDefineANSG04.T_AverageCnt = 2;
+            CDefineANSG04.T_SenseLoop = 10;
+            try
+            {
+                // (100 + 200) / 2 / 10 * 0.1 = 1.50
+                Feed("$RP2000000064#$RP20000000C8#");
+                Assert.True(Receive(() => CDefineANSG04.T_MonitorData.GetData(3).Percent == "1.50"));
+                Assert.Equal("0.00", CDefineANSG04.T_MonitorData.GetData(2).Percent);
+            }
+            finally
+            {
+                CDefineANSG04.T_AverageCnt = 4;
+                CDefineANSG04.T_SenseLoop = 0;
+            }
+        }
+
+        [Fact]
+        public void PercentRules_FilterSignAndDisabledChannelFallback()
+        {
+            CDefineANSG04.T_MonitorData = new CMonitorData();
+            CDefineANSG04.T_AverageCnt = 1;
+            CDefineANSG04.T_SenseLoop = 1;
+            try
+            {
+                // Filter on: a reading with an FF byte is dropped.
+                Feed("$RP040000FF10#");
+                Feed("$RP0800FFFFF6#"); // 24-bit sign: -10 -> -1.00
+                Assert.True(Receive(() => CDefineANSG04.T_MonitorData.GetData(1).Percent == "-1.00"));
+                Assert.Equal("0.00", CDefineANSG04.T_MonitorData.GetData(0).Percent);
+
+                // Filter off: the same reading counts.
+                CDefineANSG04.T_PerDataFilter = false;
+                Feed("$RP040000FF10#");
+                Assert.True(Receive(() => CDefineANSG04.T_MonitorData.GetData(0).Percent == "6529.60"));
+
+                // CH2 disabled (register 01 = 0B): its code falls back to CH1.
+                CDefineANSG04.T_MonitorData.SetChEnable("0B");
+                Feed("$RP1000000014#");
+                Assert.True(Receive(() => CDefineANSG04.T_MonitorData.GetData(1).Percent == "2.00"));
+                Assert.Equal("0.00", CDefineANSG04.T_MonitorData.GetData(2).Percent);
+            }
+            finally
+            {
+                CDefineANSG04.T_PerDataFilter = true;
+                CDefineANSG04.T_AverageCnt = 4;
+                CDefineANSG04.T_SenseLoop = 0;
+            }
+        }
+    }
+}
