@@ -1472,6 +1472,8 @@ namespace LandeNix
         {
             // The timer is stopped while handling so a long batch cannot re-enter this handler.
             timer_PKProc.Enabled = false;
+            // Mono never raises SerialPort.DataReceived, so there the port is read here (on .NET the event does it).
+            if (Type.GetType("Mono.Runtime") != null && serialPort.IsOpen) serialPort_DataReceived(serialPort, null);
 
             CRPacket RPK;
 

@@ -1266,6 +1266,8 @@ namespace LandeNix
             // The timer stops during processing. EndProgress may open a modal dialog that pumps
             // messages, and that must not re-enter this tick.
             timer_PKProc.Enabled = false;
+            // Mono never raises SerialPort.DataReceived, so there the port is read here (on .NET the event does it).
+            if (Type.GetType("Mono.Runtime") != null && serialPort.IsOpen) serialPort_DataReceived(serialPort, null);
             
             // All packets parsed since the last tick are handled, oldest first.
             while (CDefineANSG06.T_RPKQue.Count > 0)

@@ -1147,6 +1147,8 @@ namespace LandeNix
             // The timer is stopped while the packet queue drains and restarted at the end, so a
             // long pass over many packets cannot re-enter this handler.
             timer_PKProc.Enabled = false;
+            // Mono never raises SerialPort.DataReceived, so there the port is read here (on .NET the event does it).
+            if (Type.GetType("Mono.Runtime") != null && serialPort.IsOpen) serialPort_DataReceived(serialPort, null);
             // 수신 데이터 패킷 처리
             while (CDefineANSG08.T_RPKQue.Count > 0)
             {
