@@ -1472,6 +1472,8 @@ namespace LandeNix
         {
             // The timer is stopped while handling so a long batch cannot re-enter this handler.
             timer_PKProc.Enabled = false;
+            // Mono never raises SerialPort.DataReceived, so there the port is read here (on .NET the event does it).
+            if (Type.GetType("Mono.Runtime") != null && serialPort.IsOpen) serialPort_DataReceived(serialPort, null);
 
             CRPacket RPK;
 
@@ -2333,8 +2335,8 @@ namespace LandeNix
 
                 CChannelData CD = CDefineANSG04.T_MonitorData.GetData(idx);
 
-                //None 또는 ALL일때 터치 표시
-                if (CDefineANSG04.T_MDDisplay == CDefineANSG04.MDDisplay.None || CDefineANSG04.T_MDDisplay == CDefineANSG04.MDDisplay.ALL)
+                //Touch 또는 ALL일때 터치 표시
+                if (CDefineANSG04.T_MDDisplay == CDefineANSG04.MDDisplay.Touch || CDefineANSG04.T_MDDisplay == CDefineANSG04.MDDisplay.ALL)
                 {
                     if (CD.Touch)
                     {
