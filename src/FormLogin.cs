@@ -79,7 +79,8 @@ namespace LandeNix
             this.CBB_IC.FormattingEnabled = true;
             this.CBB_IC.Items.AddRange(new object[] {
             "ANSG04",
-            "ANSG08"});
+            "ANSG08",
+            "ANSG06"});
             this.CBB_IC.Location = new System.Drawing.Point(71, 64);
             this.CBB_IC.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.CBB_IC.Name = "CBB_IC";
@@ -247,6 +248,10 @@ namespace LandeNix
                 {
                     CDefine.T_ICKind = CDefine.ADIC.ANSG08;
                 }
+                else if (CBB_IC.SelectedIndex == 2)
+                {
+                    CDefine.T_ICKind = CDefine.ADIC.ANSG06;
+                }
 
 
 
@@ -294,6 +299,10 @@ namespace LandeNix
                     CDefine.T_ICKind = CDefine.ADIC.ANSG08;
                     FormMainANSG08 fANSG08 = new FormMainANSG08();
                     fANSG08.Show();
+                    break;
+
+                case CDefine.ADIC.ANSG06:
+                    new FormMainANSG06().Show();
                     break;
 
                 default:

@@ -42,10 +42,10 @@ namespace LandeNix
         /// </summary>
         private const int C_Progess_Delay_Cnt = 300;
         /// <summary>
-        /// Rows per address/value column pair in DGV_Reg. Registers flow down 20 rows, then move to
+        /// Rows per address/value column pair in DGV_Reg. Registers flow down 21 rows, then move to
         /// the next pair.
         /// </summary>
-        private const int C_DGV_ROW_CNT = 20;
+        private const int C_DGV_ROW_CNT = 21;
 
         private int m_iStatusLabelDisTime = 0;
         private bool m_bLogoutFlag = false;
@@ -1507,7 +1507,7 @@ namespace LandeNix
             int col_cnt = 0;
             int row_cnt = 0;
 
-            // The grid always has 20 rows and 8 columns, as four address/value pairs. Every cell
+            // The grid always has 21 rows and 8 columns, as four address/value pairs. Every cell
             // is blanked before the visible registers are placed again.
             DGV_Reg.RowCount = C_DGV_ROW_CNT;
 
@@ -1539,7 +1539,7 @@ namespace LandeNix
                     // Value
                     DGV_Reg.Rows[row_cnt].Cells[col_cnt + 1].Value = "";
 
-                    // After 20 rows, placement moves to the next pair. The 21st visible register
+                    // After 21 rows, placement moves to the next pair. The 22nd visible register
                     // lands in row 0, columns 2 and 3.
                     if (++row_cnt == C_DGV_ROW_CNT)
                     {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using LandeNix.ANSG04;
+using LandeNix.ANSG06;
 using LandeNix.ANSG08;
 
 namespace LandeNix
@@ -42,6 +43,14 @@ namespace LandeNix
                     m_iChCnt = 10;
                 else
                     m_iChCnt = 9;
+            }
+            else if (CDefine.T_ICKind == CDefine.ADIC.ANSG06)
+            {
+                timer.Interval = CDefineANSG06.T_AverageCnt * 50;
+                if (CDefine.T_LoginID == CDefine.LOGIN_ID.Admin)
+                    m_iChCnt = 8;
+                else
+                    m_iChCnt = 7;
             }
 
             InitForm();
@@ -144,6 +153,12 @@ namespace LandeNix
                     m_listChild_ANSG08[idx].MdiParent = this;
                     m_listChild_ANSG08[idx].Show();
                 }
+                else if (CDefine.T_ICKind == CDefine.ADIC.ANSG06)
+                {
+                    m_listChild_ANSG06.Add(new FormGraphChildANSG06(idx, position, m_iChildWidth, m_iChildHeight));
+                    m_listChild_ANSG06[idx].MdiParent = this;
+                    m_listChild_ANSG06[idx].Show();
+                }
             }
         }
 
@@ -166,6 +181,8 @@ namespace LandeNix
                         m_listChild_ANSG04[idx].SetForm(position, m_iChildWidth, m_iChildHeight);
                     else if (CDefine.T_ICKind == CDefine.ADIC.ANSG08)
                         m_listChild_ANSG08[idx].SetForm(position, m_iChildWidth, m_iChildHeight);
+                    else if (CDefine.T_ICKind == CDefine.ADIC.ANSG06)
+                        m_listChild_ANSG06[idx].SetForm(position, m_iChildWidth, m_iChildHeight);
                 }
             }
             catch (Exception ex)
@@ -214,6 +231,16 @@ namespace LandeNix
                     for (int idx = 0; idx < m_iChCnt; idx++)
                         m_listChild_ANSG08[idx].DataProc();
                 }
+                else if (CDefine.T_ICKind == CDefine.ADIC.ANSG06)
+                {
+                    if (CDefineANSG06.T_MDDisplay != CDefineANSG06.MDDisplay.ALL)
+                    {
+                        Close();
+                    }
+
+                    for (int idx = 0; idx < m_iChCnt; idx++)
+                        m_listChild_ANSG06[idx].DataProc();
+                }
             }
             catch (Exception ex)
             {
@@ -254,6 +281,21 @@ namespace LandeNix
                     {
                         m_listChild_ANSG08[idx].SetOption();
                         m_listChild_ANSG08[idx].SetChart();
+                    }
+                }
+            }
+            else if (CDefine.T_ICKind == CDefine.ADIC.ANSG06)
+            {
+                FormGraphOptionANSG06 optionPopup = new FormGraphOptionANSG06();
+
+                optionPopup.ShowDialog(this);
+
+                if (optionPopup.DialogResult == DialogResult.OK)
+                {
+                    for (int idx = 0; idx < m_iChCnt; idx++)
+                    {
+                        m_listChild_ANSG06[idx].SetOption();
+                        m_listChild_ANSG06[idx].SetChart();
                     }
                 }
             }

@@ -15,7 +15,7 @@ namespace LandeNix.ANSG06
         //==============================================================//
         private static Dictionary<string, int> C_DIC_CHANNEL_IDX = new Dictionary<string, int>()
         {
-            { "0100",6 }, { "0200",7 }, { "0400",0 }, { "0800",1 }, { "1000",2 }
+            { "0100",8 }, { "0200",9 }, { "0400",0 }, { "0800",1 }, { "1000",2 }
             , { "2000",3 }, { "4000",4 }, { "8000",5 }
         };
 
@@ -157,14 +157,13 @@ namespace LandeNix.ANSG06
 
             } while (true);
                         
-            // Indices 6 and 7 are swapped after the search, so the stored slot differs from the
-            // searched one.
+            // The placeholders become their slots after the search: 8 (DM2) -> 7, 9 (DM1) -> 6.
             switch (findIdx)
             {
-                case 6:
+                case 8:
                     findIdx = 7;
                     break;
-                case 7:
+                case 9:
                     findIdx = 6;
                     break;
             }
@@ -173,7 +172,7 @@ namespace LandeNix.ANSG06
         }
 
         /// <summary>
-        /// Indices 8 and 9 read the flags of 7 and 6, crossed over.
+        /// Placeholders 8 (DM2) and 9 (DM1) read the flags of slots 7 and 6.
         /// </summary>
         private bool Chk_ChEnable_getChannelUse(int idx)
         {
