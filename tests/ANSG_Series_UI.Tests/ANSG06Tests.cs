@@ -13,6 +13,8 @@ namespace LandeNix.Tests
     {
         public void Dispose()
         {
+            foreach (FormMainANSG06 f in MainForms())
+                Logout(f);
             CDefine.T_ICKind = CDefine.ADIC.None;
             CDefine.T_ICKind_Chg = CDefine.ADIC.None;
             CDefine.T_LoginID = CDefine.LOGIN_ID.None;
@@ -26,6 +28,12 @@ namespace LandeNix.Tests
             CDefineANSG06.T_RPKQue.Clear();
             CDefineANSG06.T_MonitorData = null;
             CDefineANSG06.T_Register = null;
+        }
+
+        // Mono keeps a form whose Load threw in OpenForms after it is disposed.
+        private static List<FormMainANSG06> MainForms()
+        {
+            return Application.OpenForms.OfType<FormMainANSG06>().Where(f => !f.IsDisposed).ToList();
         }
 
         private static object Call(object o, string name)
@@ -47,7 +55,7 @@ namespace LandeNix.Tests
             return f;
         }
 
-        // File > Logout closes the form, which stops its receive thread and shows the login again.
+        // File > Logout closes a main form, which stops its receive thread and shows the login again.
         private static void Logout(FormMainANSG06 f)
         {
             FormLogin login = CDefine.T_FormLogin ?? new FormLogin();
@@ -76,7 +84,7 @@ namespace LandeNix.Tests
             Field<Button>(login, "Btn_Login").PerformClick();
 
             Assert.Equal(CDefine.ADIC.ANSG06, CDefine.T_ICKind);
-            FormMainANSG06 first = Application.OpenForms.OfType<FormMainANSG06>().Single();
+            FormMainANSG06 first = MainForms().Single();
             Assert.False(login.Visible);
 
             // IC Change to ANSG06: the main form closes and the login timer logs in again.
@@ -86,11 +94,10 @@ namespace LandeNix.Tests
             Assert.True(login.Visible);
             Call(login, "timer_Tick");
 
-            FormMainANSG06 second = Application.OpenForms.OfType<FormMainANSG06>().Single();
+            FormMainANSG06 second = MainForms().Single();
             Assert.NotSame(first, second);
             Assert.Equal(CDefine.ADIC.ANSG06, CDefine.T_ICKind);
             Assert.False(login.Visible);
-            Logout(second);
         }
 
         [Fact]
@@ -108,7 +115,6 @@ namespace LandeNix.Tests
                          select new { Addr = (string)row.Cells[col].Value, Val = row.Cells[col + 1].Value }).ToList();
             Assert.Equal(CRegister.C_REG_ADDR, cells.Select(c => c.Addr));
             Assert.Equal("07", cells.Single(c => c.Addr == "5A").Val);
-            Logout(f);
         }
 
         [Fact]
@@ -130,7 +136,6 @@ namespace LandeNix.Tests
             Feed(f, dm2 + dm1.Replace("03E8", "01F4"), 1);
             Assert.Equal("5.00%", boxes[6].Text);
             Assert.Equal("20.00%", boxes[7].Text);
-            Logout(f);
         }
 
         [Fact]
