@@ -157,9 +157,9 @@ namespace LandeNix.ANSG08
 
             m_DicRegVal["00"] = new CRegData("00", "00", true, false, "EEPROM_SET1_7", "EEPROM_SET1_6", "EEPROM_SET1_5", "EEPROM_SET1_4", "EEPROM_SET1_3", "EEPROM_SET1_2", "EEPROM_SET1_1", "EEPROM_SET1_0");
 
-            m_DicRegVal["58"] = new CRegData("58", "00", true, false, "", "", "", "", "ETEST_RESULT", "ETEST_END", "EVERIFY_MODE", "ETEST_START");
-            m_DicRegVal["59"] = new CRegData("59", "00", true, false, "", "UP_TEST_STS", "DOWN_TEST_STS", "S_BS_TEST", "", "", "RAM_CHK_END", "RAM_CHK_START");
-            m_DicRegVal["5A"] = new CRegData("5A", "00", true, false, "RAM_CHK_DATA_7", "RAM_CHK_DATA_6", "RAM_CHK_DATA_5", "RAM_CHK_DATA_4", "RAM_CHK_DATA_3", "RAM_CHK_DATA_2", "RAM_CHK_DATA_1", "RAM_CHK_DATA_0");
+            m_DicRegVal["58"] = new CRegData("58", "00", false, true, "", "", "", "", "ETEST_RESULT", "ETEST_END", "EVERIFY_MODE", "ETEST_START");
+            m_DicRegVal["59"] = new CRegData("59", "00", false, true, "", "UP_TEST_STS", "DOWN_TEST_STS", "S_BS_TEST", "", "", "RAM_CHK_END", "RAM_CHK_START");
+            m_DicRegVal["5A"] = new CRegData("5A", "00", false, true, "RAM_CHK_DATA_7", "RAM_CHK_DATA_6", "RAM_CHK_DATA_5", "RAM_CHK_DATA_4", "RAM_CHK_DATA_3", "RAM_CHK_DATA_2", "RAM_CHK_DATA_1", "RAM_CHK_DATA_0");
             m_DicRegVal["5F"] = new CRegData("5F", "00", true, false, "", "EEPROM_ADDR_6", "EEPROM_ADDR_5", "EEPROM_ADDR_4", "EEPROM_ADDR_3", "EEPROM_ADDR_2", "EEPROM_ADDR_1", "EEPROM_ADDR_0");
             m_DicRegVal["60"] = new CRegData("60", "00", true, false, "EEPROM_WR_DATA_7", "EEPROM_WR_DATA_6", "EEPROM_WR_DATA_5", "EEPROM_WR_DATA_4", "EEPROM_WR_DATA_3", "EEPROM_WR_DATA_2", "EEPROM_WR_DATA_1", "EEPROM_WR_DATA_0");
             m_DicRegVal["61"] = new CRegData("61", "00", true, false, "EEPROM_RD_DATA_7", "EEPROM_RD_DATA_6", "EEPROM_RD_DATA_5", "EEPROM_RD_DATA_4", "EEPROM_RD_DATA_3", "EEPROM_RD_DATA_2", "EEPROM_RD_DATA_1", "EEPROM_RD_DATA_0");
