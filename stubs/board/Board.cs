@@ -134,8 +134,8 @@ namespace LandeNix
         #region >>>>> Registers
 
         /// <summary>
-        /// Power-on values: the CRegister defaults ("00"), all channels enabled in 01, a non-zero sense loop in 47;
-        /// then the IC loads its EEPROM.
+        /// Power-on values: the CRegister defaults ("00"), all channels enabled in 01, the chip's I2C ID in 06 (the
+        /// tool shows 06 as the chip ID), a non-zero sense loop in 47; then the IC loads its EEPROM.
         /// </summary>
         void Reset()
         {
@@ -143,6 +143,7 @@ namespace LandeNix
             foreach (string addr in C_REG_ADDR[m_sIC].Split(' '))
                 m_DicReg[addr] = "00";
             m_DicReg["01"] = ((1 << m_iChCnt) - 1).ToString("X2");
+            m_DicReg["06"] = "48";
             m_DicReg["47"] = "0A";
             SetPairs(m_sICEEP);
         }
