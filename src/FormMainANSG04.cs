@@ -981,8 +981,8 @@ namespace LandeNix
                 GM_ChipReset.Enabled = false;
             }
 
-            // A None login gets the same register menu as Admin.
-            if (CDefine.T_LoginID == CDefine.LOGIN_ID.Admin || CDefine.T_LoginID == CDefine.LOGIN_ID.None)
+            // Engineer and a None login get the same register menu as Admin.
+            if (CDefine.T_LoginID == CDefine.LOGIN_ID.Admin || CDefine.T_LoginID == CDefine.LOGIN_ID.None || CDefine.T_LoginID == CDefine.LOGIN_ID.Engineer)
             {
                 BtnDisplay_Register_Engineer();
             }

@@ -820,8 +820,8 @@ namespace LandeNix
                 GM_ChipReset.Enabled = false;
             }
 
-            // A None login gets the same register commands as Admin.
-            if ((CDefine.T_LoginID == CDefine.LOGIN_ID.Admin) || (CDefine.T_LoginID == CDefine.LOGIN_ID.None))
+            // Engineer and a None login get the same register commands as Admin.
+            if ((CDefine.T_LoginID == CDefine.LOGIN_ID.Admin) || (CDefine.T_LoginID == CDefine.LOGIN_ID.None) || (CDefine.T_LoginID == CDefine.LOGIN_ID.Engineer))
             {
                 BtnDisplay_Register_Engineer();
             }

@@ -740,8 +740,8 @@ namespace LandeNix
                 GM_ChipIDChange.Enabled = false;
                 GM_ChipReset.Enabled = false;
             }
-            // The None role gets the same register menus as Admin.
-            if (CDefine.T_LoginID == CDefine.LOGIN_ID.Admin || CDefine.T_LoginID == CDefine.LOGIN_ID.None)
+            // Engineer and the None role get the same register menus as Admin.
+            if (CDefine.T_LoginID == CDefine.LOGIN_ID.Admin || CDefine.T_LoginID == CDefine.LOGIN_ID.None || CDefine.T_LoginID == CDefine.LOGIN_ID.Engineer)
             {
                 BtnDisplay_Register_Engineer();
             }

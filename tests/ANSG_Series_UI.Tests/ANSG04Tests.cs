@@ -84,6 +84,30 @@ namespace LandeNix.Tests
         }
 
         [Fact]
+        public void Roles_EngineerGetsRegisterCommands_WorkDoesNot()
+        {
+            foreach (var login in new[] { CDefine.LOGIN_ID.Engineer, CDefine.LOGIN_ID.Work })
+            {
+                CDefine.T_LoginID = login;
+                CDefine.T_ICKind = CDefine.ADIC.ANSG04;
+                FormMainANSG04 f = new FormMainANSG04();
+                f.Show();
+                try
+                {
+                    // A command disables every menu while it runs; at its end the menus are laid out again.
+                    TestUtil.Call(f, "BtnDisplay_AllDisable");
+                    f.GetType().GetField("m_bRelayOnFlag", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, true);
+                    TestUtil.Call(f, "BtnDisplay");
+                    Assert.Equal(login == CDefine.LOGIN_ID.Engineer, TestUtil.Field<ToolStripMenuItem>(f, "GM_RegRead").Enabled);
+                }
+                finally
+                {
+                    TestUtil.Logout(f);
+                }
+            }
+        }
+
+        [Fact]
         public void PercentReadings_ReachCH3AveragedAndScaled()
         {
             CDefineANSG04.T_MonitorData = new CMonitorData();
