@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -217,13 +218,14 @@ namespace LandeNix
 
             string ID = CBB_ID.Text;
             string pwd = TBox_Pwd.Text;
-            // ID and password are both upper-cased, so matching ignores case. The ID comes from
+            // ID and password are both upper-cased, so matching ignores case; the passwords are
+            // the upper-case appSettings of the .config file. The ID comes from
             // the combo text, so "ADMIN" matches when typed even though it is not a list item.
             if (
-              (ID.ToUpper().Equals("ENGINEER") && pwd.ToUpper().Equals("AAAA")) ||
-              (ID.ToUpper().Equals("TEST") && pwd.ToUpper().Equals("BBBB")) ||
-              (ID.ToUpper().Equals("WORK") && pwd.ToUpper().Equals("CCCC")) ||
-              (ID.ToUpper().Equals("ADMIN") && pwd.ToUpper().Equals("AAAA"))
+              (ID.ToUpper().Equals("ENGINEER") && pwd.ToUpper().Equals(ConfigurationManager.AppSettings["PwdEngineer"])) ||
+              (ID.ToUpper().Equals("TEST") && pwd.ToUpper().Equals(ConfigurationManager.AppSettings["PwdTest"])) ||
+              (ID.ToUpper().Equals("WORK") && pwd.ToUpper().Equals(ConfigurationManager.AppSettings["PwdWork"])) ||
+              (ID.ToUpper().Equals("ADMIN") && pwd.ToUpper().Equals(ConfigurationManager.AppSettings["PwdAdmin"]))
               )
             {
                 if (!ID.ToUpper().Equals("ADMIN"))

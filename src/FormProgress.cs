@@ -39,13 +39,14 @@ namespace LandeNix
             // This appends text, so a second call adds the suffix twice.
             LB_ProcessName.Text += " Fail !!";
             LB_ProcessName.ForeColor = Color.DarkRed;
+            LB_ProcessName.Visible = true;
 
             timer.Enabled = true;
         }
 
         /// <summary>
         /// While running, each 200 ms tick toggles the label to blink it. After a failure, the
-        /// first tick closes the form.
+        /// first tick closes the form and the timer stays off.
         /// </summary>
         private void timer_Tick(object sender, EventArgs e)
         {
@@ -58,6 +59,7 @@ namespace LandeNix
             else
             {
                 this.Close();
+                return;
             }
             timer.Enabled = true;
         }

@@ -187,7 +187,7 @@ namespace LandeNix
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                BLib.CLog.ERROUT(ex.ToString());
             }
         }
 
@@ -204,7 +204,8 @@ namespace LandeNix
         private void timer_Tick(object sender, EventArgs e)
         {
             // Stopping the timer during processing keeps ticks from piling up when DataProc takes
-            // longer than the interval; it is re-enabled at the end even after an exception.
+            // longer than the interval; it is re-enabled at the end even after an exception, but
+            // not once the window has closed.
             timer.Enabled = false;
 
             try
@@ -213,9 +214,9 @@ namespace LandeNix
                 {
                     if (CDefineANSG04.T_MDDisplay != CDefineANSG04.MDDisplay.ALL)
                     {
-                        // Leaving the ALL display mode closes this window. The loop below still
-                        // runs for the current tick.
+                        // Leaving the ALL display mode closes this window and ends the ticks.
                         Close();
+                        return;
                     }
 
                     for (int idx = 0; idx < m_iChCnt; idx++)
@@ -226,6 +227,7 @@ namespace LandeNix
                     if (CDefineANSG08.T_MDDisplay != CDefineANSG08.MDDisplay.ALL)
                     {
                         Close();
+                        return;
                     }
 
                     for (int idx = 0; idx < m_iChCnt; idx++)
@@ -236,6 +238,7 @@ namespace LandeNix
                     if (CDefineANSG06.T_MDDisplay != CDefineANSG06.MDDisplay.ALL)
                     {
                         Close();
+                        return;
                     }
 
                     for (int idx = 0; idx < m_iChCnt; idx++)
@@ -244,7 +247,7 @@ namespace LandeNix
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                BLib.CLog.ERROUT(ex.ToString());
             }
 
             timer.Enabled = true;
@@ -268,6 +271,7 @@ namespace LandeNix
                         m_listChild_ANSG04[idx].SetChart();
                     }
                 }
+                optionPopup.Dispose();
             }
             else if (CDefine.T_ICKind == CDefine.ADIC.ANSG08)
             {
@@ -283,6 +287,7 @@ namespace LandeNix
                         m_listChild_ANSG08[idx].SetChart();
                     }
                 }
+                optionPopup.Dispose();
             }
             else if (CDefine.T_ICKind == CDefine.ADIC.ANSG06)
             {
@@ -298,6 +303,7 @@ namespace LandeNix
                         m_listChild_ANSG06[idx].SetChart();
                     }
                 }
+                optionPopup.Dispose();
             }
         }
     }

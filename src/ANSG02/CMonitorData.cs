@@ -125,8 +125,9 @@ namespace LandeNix.ANSG02
 
             int rtnIdx = C_DIC_CHANNEL_IDX[chStr];
             int tmpIDX = C_DIC_CHANNEL_IDX[chStr];
-            // Starting at 8 or 9, the step down gives 7 or 8, which Chk_ChEnable_getChannelUse
-            // indexes directly into the four-element array, so that path throws.
+            // Codes 8 and 9 stand for slots 3 and 2, so the step down starts from that slot.
+            if (tmpIDX == 8) rtnIdx = tmpIDX = 3;
+            else if (tmpIDX == 9) rtnIdx = tmpIDX = 2;
             while (!Chk_ChEnable_getChannelUse(tmpIDX))
             {
                 tmpIDX--;

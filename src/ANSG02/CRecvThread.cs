@@ -33,8 +33,8 @@ namespace LandeNix.ANSG02
 
                 while (m_sRData.Length > 0)
                 {
-                    // Text before the first '$' is discarded. With no '$' at all, nothing is
-                    // dropped.
+                    // Text before the first '$' is discarded. With no '$' at all, no packet can
+                    // start in the buffer, so all of it is dropped.
                     int Len = m_sRData.IndexOf('$');
                     // go
                     if (Len > 0)
@@ -42,6 +42,7 @@ namespace LandeNix.ANSG02
                         m_sRData = m_sRData.Substring(Len);
                         Len = 0;
                     }
+                    else if (Len < 0) { m_sRData = ""; break; }
 
 
                     int nlen = m_sRData.IndexOf('#');

@@ -75,6 +75,7 @@ namespace LandeNix.ANSG02
             m_bComEN = cr.m_bComEN;
             m_bDebug = cr.m_bDebug;
             Array.Copy(cr.m_saBName, m_saBName, 8);
+            Array.Copy(cr.m_baBEnable, m_baBEnable, 8);
         }
         public void SetVal_BitCheck(string val)
         {

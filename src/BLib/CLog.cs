@@ -43,25 +43,29 @@ namespace BLib
             sFilePath = Application.StartupPath+"\\" + Application.ProductName + "_" + string.Format("{0:D4}{1:D2}{2:D2}", Now.Year, Now.Month, Now.Day) + ".log";
             sMessage += msg;
             // The exists/create/append sequence runs under the mutex so that two threads cannot
-            // both try CreateNew on the same file.
+            // both try CreateNew on the same file; it is released even when the file fails.
             mLGGMutex.WaitOne();
-            if (!File.Exists(sFilePath))
-            {
-                FileStream fs = new FileStream(sFilePath, FileMode.CreateNew);
-                fs.Close();
-            }
-            StreamWriter sw = new StreamWriter(sFilePath, true);
             try
             {
-                sw.WriteLine(sMessage);
+                if (!File.Exists(sFilePath))
+                {
+                    FileStream fs = new FileStream(sFilePath, FileMode.CreateNew);
+                    fs.Close();
+                }
+                StreamWriter sw = new StreamWriter(sFilePath, true);
+                try
+                {
+                    sw.WriteLine(sMessage);
+                }
+                finally
+                {
+                    if (sw != null) ((IDisposable)sw).Dispose();
+                }
             }
             finally
             {
-                if (sw != null) ((IDisposable)sw).Dispose();
+                mLGGMutex.ReleaseMutex();
             }
-            // If the write throws, the mutex is never released. The exception propagates, and
-            // later callers block on WaitOne.
-            mLGGMutex.ReleaseMutex();
         }
         /// <summary>
         /// ERROUT ignores OutFlag, so errors are written even when OutFlag is None.
@@ -78,21 +82,27 @@ namespace BLib
             // ERROUT shares the log mutex even though it writes a different file, so error and log
             // writes are serialised against each other.
             mLGGMutex.WaitOne();
-            if (!File.Exists(sFilePath))
-            {
-                FileStream fs = new FileStream(sFilePath, FileMode.CreateNew);
-                fs.Close();
-            }
-            StreamWriter sw = new StreamWriter(sFilePath, true);
             try
             {
-                sw.WriteLine(sMessage);
+                if (!File.Exists(sFilePath))
+                {
+                    FileStream fs = new FileStream(sFilePath, FileMode.CreateNew);
+                    fs.Close();
+                }
+                StreamWriter sw = new StreamWriter(sFilePath, true);
+                try
+                {
+                    sw.WriteLine(sMessage);
+                }
+                finally
+                {
+                    if (sw != null) ((IDisposable)sw).Dispose();
+                }
             }
             finally
             {
-                if (sw != null) ((IDisposable)sw).Dispose();
+                mLGGMutex.ReleaseMutex();
             }
-            mLGGMutex.ReleaseMutex();
         }
         static public void DBGOUT(string msg)
         {
@@ -109,21 +119,27 @@ namespace BLib
             sFilePath = Application.StartupPath + "\\" + Application.ProductName + "_" + string.Format("{0:D4}{1:D2}{2:D2}", Now.Year, Now.Month, Now.Day) + ".dbg";
             sMessage += msg;
             mDBGMutex.WaitOne();
-            if (!File.Exists(sFilePath))
-            {
-                FileStream fs = new FileStream(sFilePath, FileMode.CreateNew);
-                fs.Close();
-            }
-            StreamWriter sw = new StreamWriter(sFilePath, true);
             try
             {
-                sw.WriteLine(sMessage);
+                if (!File.Exists(sFilePath))
+                {
+                    FileStream fs = new FileStream(sFilePath, FileMode.CreateNew);
+                    fs.Close();
+                }
+                StreamWriter sw = new StreamWriter(sFilePath, true);
+                try
+                {
+                    sw.WriteLine(sMessage);
+                }
+                finally
+                {
+                    if (sw != null) ((IDisposable)sw).Dispose();
+                }
             }
             finally
             {
-                if (sw != null) ((IDisposable)sw).Dispose();
+                mDBGMutex.ReleaseMutex();
             }
-            mDBGMutex.ReleaseMutex();
         }
         static public void DBGOUT_HEX(byte[] data, int size)
         {
@@ -151,21 +167,27 @@ namespace BLib
             }
             sMessage += "00 01 02 03 04 05 06 07 08 09 10 11 12 13 14 15\r\n                     -----------------------------------------------"+sHex;
             mDBGMutex.WaitOne();
-            if (!File.Exists(sFilePath))
-            {
-                FileStream fs = new FileStream(sFilePath, FileMode.CreateNew);
-                fs.Close();
-            }
-            StreamWriter sw = new StreamWriter(sFilePath, true);
             try
             {
-                sw.WriteLine(sMessage);
+                if (!File.Exists(sFilePath))
+                {
+                    FileStream fs = new FileStream(sFilePath, FileMode.CreateNew);
+                    fs.Close();
+                }
+                StreamWriter sw = new StreamWriter(sFilePath, true);
+                try
+                {
+                    sw.WriteLine(sMessage);
+                }
+                finally
+                {
+                    if (sw != null) ((IDisposable)sw).Dispose();
+                }
             }
             finally
             {
-                if (sw != null) ((IDisposable)sw).Dispose();
+                mDBGMutex.ReleaseMutex();
             }
-            mDBGMutex.ReleaseMutex();
         }
         /// <summary>
         /// Writes the message to both the log and the debug file. Each call checks OutFlag on its

@@ -141,5 +141,22 @@ namespace LandeNix.Tests
             Assert.Equal((true, 10.0), (CDefine.T_GODList[0].GraphOn, CDefine.T_GODList[0].Max));
             Assert.Equal(CDefine.DataSaveFileFlag.Single, CDefine.T_DSFFlag);
         }
+
+        [Fact]
+        public void Progress_FailShowsMessageWhileBlinkHidden_ThenClosesAndStops()
+        {
+            FormProgress form = new FormProgress(300, 300, "Register Read");
+            form.Show();
+            Timer timer = TestUtil.Field<Timer>(form, "timer");
+            Label label = Find<Label>(form, "LB_ProcessName");
+            TestUtil.Call(form, "timer_Tick", timer, EventArgs.Empty);
+            Assert.False(label.Visible);
+
+            form.SetFail();
+            Assert.True(label.Visible);
+            TestUtil.Call(form, "timer_Tick", timer, EventArgs.Empty);
+            Assert.True(form.IsDisposed);
+            Assert.False(timer.Enabled);
+        }
     }
 }

@@ -83,5 +83,17 @@ namespace LandeNix.Tests
 				Assert.Equal(5, Get<List<FormGraphChildANSG04>>(graph, "m_listChild_ANSG04").Count);
 			}
 		}
+
+		[Fact]
+		public void Graph_LeavingAllMode_ClosesWindowAndStopsTicks()
+		{
+			CDefine.T_LoginID = CDefine.LOGIN_ID.Engineer;
+			MDIPGraph graph = new MDIPGraph();
+			graph.Show();
+			CDefineANSG04.T_MDDisplay = CDefineANSG04.MDDisplay.Touch;
+			typeof(MDIPGraph).GetMethod("timer_Tick", C_PRIVATE).Invoke(graph, new object[] { null, EventArgs.Empty });
+			Assert.True(graph.IsDisposed);
+			Assert.False(Get<Timer>(graph, "timer").Enabled);
+		}
 	}
 }
