@@ -65,9 +65,9 @@ namespace LandeNix.ANSG02
 
 
             x = Convert.ToInt32(Val, 16);
-            // Readings are 24-bit two's complement, so values above 2^23 wrap negative: "FFFFFE"
+            // Readings are 24-bit two's complement, so values from 2^23 up wrap negative: "FFFFFE"
             // is 16777214, giving 16777214 - 16777216 = -2.
-            if(x > Math.Pow(2, 23)) x = -(Math.Pow(2, 24) - x);
+            if(x >= Math.Pow(2, 23)) x = -(Math.Pow(2, 24) - x);
 
             m_dSumPercent += x;
             m_iDCnt++;
@@ -99,7 +99,7 @@ namespace LandeNix.ANSG02
                 return;
             }
 
-            if(x > Math.Pow(2, 23)) x = -(Math.Pow(2, 24) - x);
+            if(x >= Math.Pow(2, 23)) x = -(Math.Pow(2, 24) - x);
             x = x / CDefineANSG02.T_SenseLoop;
 
             m_dAvgPercent = x * C_BIT_UNIT_VAL;
