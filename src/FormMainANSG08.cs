@@ -1590,7 +1590,7 @@ namespace LandeNix
 
             // Writing to the register copy happens only for addresses it knows; an unknown address
             // just keeps what was typed.
-            if (CDefineANSG08.T_Register.DicRegister.ContainsKey(dgvOneRegister[0, 0].Value.ToString()))
+            if (dgvOneRegister[0, 0].Value != null && CDefineANSG08.T_Register.DicRegister.ContainsKey(dgvOneRegister[0, 0].Value.ToString()))
             {
                 if (col == 1)
                 {

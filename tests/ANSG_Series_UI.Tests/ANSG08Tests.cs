@@ -113,6 +113,26 @@ namespace LandeNix.Tests
         }
 
         [Fact]
+        public void OneRegisterGrid_ValueBeforeAddress_ThenAddressShowsItsValue()
+        {
+            Open();
+            TestUtil.Call(m_Form, "InitDGV");
+            DataGridView one = TestUtil.Field<DataGridView>(m_Form, "dgvOneRegister");
+            CDefineANSG08.T_Register.setVal("06", "48");
+
+            // A value typed while the address cell is still empty is padded and kept.
+            one[1, 0].Value = "5";
+            TestUtil.Call(m_Form, "dgvOneRegister_CellEndEdit", one, new DataGridViewCellEventArgs(1, 0));
+            Assert.Equal("05", one[1, 0].Value);
+
+            // The address typed next shows that register's value from the register copy.
+            one[0, 0].Value = "6";
+            TestUtil.Call(m_Form, "dgvOneRegister_CellEndEdit", one, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal("06", one[0, 0].Value);
+            Assert.Equal("48", one[1, 0].Value);
+        }
+
+        [Fact]
         public void GraphChild_ShowsPercentAndTouch_AndSavesValue()
         {
             Open();
