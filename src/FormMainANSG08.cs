@@ -1932,9 +1932,11 @@ namespace LandeNix
                 m_FormProgress.ShowDialog(this);
             }
             // After IC EEPROM write or verify base info is not requested again; those operations
-            // clear both relays first, so the chip is unpowered.
+            // clear both relays first, so the chip is unpowered. The mode is cleared before the
+            // request, so a failing send does not end the operation a second time.
             if (m_ProgressMod != ProgressMod.ICEEPWrite && m_ProgressMod != ProgressMod.ICEEPVerify)
             {
+                m_ProgressMod = ProgressMod.None;
                 Send_BInfo();
             }
             m_ProgressMod = ProgressMod.None;
