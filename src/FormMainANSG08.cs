@@ -1251,12 +1251,14 @@ namespace LandeNix
 
             // Watchdog for a pending operation: the counter grows by one per tick and is reset by
             // StartProgress and EndProgress. At the designer's 10 ms interval, 300 ticks is
-            // roughly three seconds without a reply before the connection is dropped.
+            // roughly three seconds without a reply before the operation ends as failed and the
+            // connection is dropped.
             if (m_ProgressMod != ProgressMod.None)
             {
                 m_iProgessCnt = m_iProgessCnt + 1;
                 if (m_iProgessCnt > C_Progess_Delay_Cnt)
                 {
+                    EndProgress(Result.FAIL);
                     DisconnectProc();
                 }
             }
@@ -2073,6 +2075,7 @@ namespace LandeNix
                 if (SendData(PKStr) == false)
                 {
                     CLog.ERROUT("[Chip ID Change Send Fail !!][" + PKStr + "]");
+                    EndProgress(Result.FAIL);
                 }
             }
             catch (FormatException Err)

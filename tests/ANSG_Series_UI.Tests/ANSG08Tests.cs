@@ -49,6 +49,19 @@ namespace LandeNix.Tests
 
         private Control Ctl(string name) { return TestUtil.Field<Control>(m_Form, name); }
 
+        /// <summary>Clicks away the fail pop-up, as a user does, instead of waiting its ten seconds.</summary>
+        private static Timer ClickFailPopup()
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (FormProgress p in Application.OpenForms.OfType<FormProgress>().ToList())
+                    TestUtil.Call(p, "FormProgress_Click", p, EventArgs.Empty);
+            };
+            t.Start();
+            return t;
+        }
+
         public void Dispose()
         {
             if (m_Form != null) m_Form.Dispose();
@@ -61,6 +74,7 @@ namespace LandeNix.Tests
             CDefineANSG08.readOneRegister = null;
             CDefineANSG08.T_MDDisplay = CDefineANSG08.MDDisplay.None;
             CDefineANSG08.T_RegDebug = false;
+            CDefineANSG08.T_ChipID = "48";
             CDefineANSG08.T_SenseLoop = 0;
             CDefineANSG08.T_EEPRomLoad = false;
             CDefineANSG08.T_RPKQue.Clear();
@@ -110,6 +124,30 @@ namespace LandeNix.Tests
                 Assert.Equal("0", Ctl("TBox_Per_Ch" + i).Text);
             foreach (int i in new[] { 1, 4, 5, 6, 7 })
                 Assert.Equal(Shown(0), Ctl("TBox_Per_Ch" + i).Text);
+        }
+
+        [Fact]
+        public void PendingOperation_EndsAsFailed_WhenNotSentOrNotAnswered()
+        {
+            Open();
+            ToolStripStatusLabel status = TestUtil.Field<ToolStripStatusLabel>(m_Form, "StatusLabel");
+            ToolStripMenuItem connect = TestUtil.Field<ToolStripMenuItem>(m_Form, "FM_Connect");
+            using (Timer t = ClickFailPopup())
+            {
+                // Enter in the Chip ID box before any port is open: the change cannot be sent.
+                Ctl("TB_ChipID").Text = "4A";
+                TestUtil.Call(m_Form, "TB_ChipID_KeyPress", null, new KeyPressEventArgs('\r'));
+                Assert.Equal("Chip ID Change Fail !!", status.Text);
+                Assert.True(connect.Enabled);
+
+                // An I2C Read that gets no reply: the watchdog ends it as failed after 300 ticks.
+                TestUtil.Call(m_Form, "GM_RegRead_Click", null, EventArgs.Empty);
+                Assert.False(connect.Enabled);
+                for (int i = 0; i <= 300; i++)
+                    TestUtil.Call(m_Form, "timer_PKProc_Tick", null, EventArgs.Empty);
+                Assert.Equal("I2C Read Fail !!", status.Text);
+                Assert.True(connect.Enabled);
+            }
         }
 
         [Fact]
