@@ -133,6 +133,8 @@ namespace LandeNix.ANSG08
             m_sRecv = pk.m_sRecv;
             m_sHead = pk.m_sHead;
             m_sData = pk.m_sData;
+            m_oneRegAddr = pk.m_oneRegAddr;
+            m_oneRegValue = pk.m_oneRegValue;
             m_sTouch = pk.m_sTouch;
             m_sChStr = pk.m_sChStr;
             m_sPercent = pk.m_sPercent;
