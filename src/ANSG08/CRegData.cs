@@ -77,9 +77,8 @@ namespace LandeNix.ANSG08
             }
         }
         /// <summary>
-        /// The copy takes address, value, flags and bit names but not the write mask, which stays
-        /// all false, so SetVal_BitCheck on a copy leaves the value unchanged until BitEnable is
-        /// set.
+        /// The copy takes address, value, flags, bit names and the write mask, so SetVal_BitCheck
+        /// on a copy behaves as on the original.
         /// </summary>
         public CRegData(CRegData cr)
         {
@@ -88,6 +87,7 @@ namespace LandeNix.ANSG08
             m_bComEN = cr.m_bComEN;
             m_bDebug = cr.m_bDebug;
             Array.Copy(cr.m_saBName, m_saBName, 8);
+            Array.Copy(cr.m_baBEnable, m_baBEnable, 8);
         }
         /// <summary>
         /// Merges a new hex value into the stored one, taking only the bits whose mask entry is
