@@ -1171,11 +1171,9 @@ namespace LandeNix
                         }
                         break;
 
-                    // The relay flag is set after BIProc, so it ends true even when BIProc cleared
-                    // it for a register 01 value of 00.
+                    // BIProc sets the relay flag, and clears it again for a register 01 value of 00.
                     case CRPacket.PKKind.PK_REG_A:
                         BIProc(RPK);
-                        m_bRelayOnFlag = true;
                         break;
 
                     case CRPacket.PKKind.PK_REG_I:
