@@ -890,7 +890,7 @@ namespace LandeNix
                 MM_Touch.Checked = false;
                 TBar_Percent.Checked = false;
                 TBar_Touch.Checked = false;
-                MM_PercentOneChannel.Enabled = false;
+                MM_PercentOneChannel.Checked = false;
                 InitTouch();
                 InitPercent();
                 // The buttons were just unchecked, so both caches are always cleared here.
