@@ -959,6 +959,7 @@ namespace LandeNix
             GM_BoardWrite.Enabled = false;
             GM_EEPRomWrite.Enabled = false;
             GM_EEPRomVerify.Enabled = false;
+            GM_EEPRomClear.Enabled = false;
             TBar_BoardRead.Enabled = false;
             TBar_BoardWrite.Enabled = false;
             TBar_RegRead.Enabled = false;
