@@ -890,7 +890,7 @@ namespace LandeNix
                 MM_Touch.Checked = false;
                 TBar_Percent.Checked = false;
                 TBar_Touch.Checked = false;
-                MM_PercentOneChannel.Enabled = false;
+                MM_PercentOneChannel.Checked = false;
                 InitTouch();
                 InitPercent();
                 // The buttons were just unchecked, so both caches are always cleared here.
@@ -959,6 +959,7 @@ namespace LandeNix
             GM_BoardWrite.Enabled = false;
             GM_EEPRomWrite.Enabled = false;
             GM_EEPRomVerify.Enabled = false;
+            GM_EEPRomClear.Enabled = false;
             TBar_BoardRead.Enabled = false;
             TBar_BoardWrite.Enabled = false;
             TBar_RegRead.Enabled = false;
@@ -1171,11 +1172,9 @@ namespace LandeNix
                         }
                         break;
 
-                    // The relay flag is set after BIProc, so it ends true even when BIProc cleared
-                    // it for a register 01 value of 00.
+                    // BIProc sets the relay flag, and clears it again for a register 01 value of 00.
                     case CRPacket.PKKind.PK_REG_A:
                         BIProc(RPK);
-                        m_bRelayOnFlag = true;
                         break;
 
                     case CRPacket.PKKind.PK_REG_I:
@@ -1251,12 +1250,14 @@ namespace LandeNix
 
             // Watchdog for a pending operation: the counter grows by one per tick and is reset by
             // StartProgress and EndProgress. At the designer's 10 ms interval, 300 ticks is
-            // roughly three seconds without a reply before the connection is dropped.
+            // roughly three seconds without a reply before the operation ends as failed and the
+            // connection is dropped.
             if (m_ProgressMod != ProgressMod.None)
             {
                 m_iProgessCnt = m_iProgessCnt + 1;
                 if (m_iProgessCnt > C_Progess_Delay_Cnt)
                 {
+                    EndProgress(Result.FAIL);
                     DisconnectProc();
                 }
             }
@@ -1590,7 +1591,7 @@ namespace LandeNix
 
             // Writing to the register copy happens only for addresses it knows; an unknown address
             // just keeps what was typed.
-            if (CDefineANSG08.T_Register.DicRegister.ContainsKey(dgvOneRegister[0, 0].Value.ToString()))
+            if (dgvOneRegister[0, 0].Value != null && CDefineANSG08.T_Register.DicRegister.ContainsKey(dgvOneRegister[0, 0].Value.ToString()))
             {
                 if (col == 1)
                 {
@@ -1932,9 +1933,11 @@ namespace LandeNix
                 m_FormProgress.ShowDialog(this);
             }
             // After IC EEPROM write or verify base info is not requested again; those operations
-            // clear both relays first, so the chip is unpowered.
+            // clear both relays first, so the chip is unpowered. The mode is cleared before the
+            // request, so a failing send does not end the operation a second time.
             if (m_ProgressMod != ProgressMod.ICEEPWrite && m_ProgressMod != ProgressMod.ICEEPVerify)
             {
+                m_ProgressMod = ProgressMod.None;
                 Send_BInfo();
             }
             m_ProgressMod = ProgressMod.None;
@@ -2071,6 +2074,7 @@ namespace LandeNix
                 if (SendData(PKStr) == false)
                 {
                     CLog.ERROUT("[Chip ID Change Send Fail !!][" + PKStr + "]");
+                    EndProgress(Result.FAIL);
                 }
             }
             catch (FormatException Err)
