@@ -120,9 +120,9 @@ namespace LandeNix.ANSG04
             m_sValue = cr.m_sValue;
             m_bComEN = cr.m_bComEN;
             m_bDebug = cr.m_bDebug;
-            // Bit enables are not copied, so every bit of the copy is editable whatever the source
-            // allowed.
+            // Bit names and bit enables are copied, so the copy allows the same bits as the source.
             Array.Copy(cr.m_saBName, m_saBName, 8);
+            Array.Copy(cr.m_baBEnable, m_baBEnable, 8);
         }
 
         //==============================================================//

@@ -108,6 +108,15 @@ namespace LandeNix.Tests
         }
 
         [Fact]
+        public void RegisterCopy_SetsTheBitsItsSourceAllows()
+        {
+            // Register 01 allows only its low nibble (CH0_EN..CH3_EN).
+            CRegData copy = new CRegData(new CRegister().getData("01"));
+            copy.SetVal_BitCheck("FB");
+            Assert.Equal("0B", copy.Value);
+        }
+
+        [Fact]
         public void PercentReadings_ReachCH3AveragedAndScaled()
         {
             CDefineANSG04.T_MonitorData = new CMonitorData();
