@@ -190,7 +190,7 @@ namespace LandeNix.ANSG04
         }
 
         /// <summary>
-        /// Copies field by field, but OneRegAddr and OneRegValue are not among the copied fields.
+        /// Copies field by field.
         /// </summary>
         public CRPacket(CRPacket pk)
         {
@@ -230,6 +230,8 @@ namespace LandeNix.ANSG04
             m_sPercent = pk.m_sPercent;
             m_iRCnt = pk.m_iRCnt;
             m_sRegData = pk.m_sRegData;
+            m_oneRegAddr = pk.m_oneRegAddr;
+            m_oneRegValue = pk.m_oneRegValue;
             m_sChipID = pk.m_sChipID;
             m_sSucc = pk.m_sSucc;
             m_b12V = pk.m_b12V;
