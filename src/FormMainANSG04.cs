@@ -1907,7 +1907,7 @@ namespace LandeNix
 
             // Unknown addresses are left as typed; only known ones are read or written in the
             // register set.
-            if (CDefineANSG04.T_Register.DicRegister.ContainsKey(dgvOneRegister[0, 0].Value.ToString()))
+            if (dgvOneRegister[0, 0].Value != null && CDefineANSG04.T_Register.DicRegister.ContainsKey(dgvOneRegister[0, 0].Value.ToString()))
             {
                 if (iCol == 1)
                 {

@@ -19,6 +19,16 @@ namespace LandeNix.Tests
             return TestUtil.Receive(th.DoWork, th.Stop, until);
         }
 
+        /// <summary>Opens the main form as the login form does after a login.</summary>
+        private static FormMainANSG04 Open(CDefine.LOGIN_ID login)
+        {
+            CDefine.T_LoginID = login;
+            CDefine.T_ICKind = CDefine.ADIC.ANSG04;
+            FormMainANSG04 f = new FormMainANSG04();
+            f.Show();
+            return f;
+        }
+
         [Fact]
         public void RegisterStrings_CountPrefixMatchesEntries()
         {
@@ -114,6 +124,28 @@ namespace LandeNix.Tests
             CRegData copy = new CRegData(new CRegister().getData("01"));
             copy.SetVal_BitCheck("FB");
             Assert.Equal("0B", copy.Value);
+        }
+
+        [Fact]
+        public void OneRegisterGrid_ValueTypedBeforeAddress_IsKept()
+        {
+            FormMainANSG04 f = Open(CDefine.LOGIN_ID.Admin);
+            try
+            {
+                DataGridView one = TestUtil.Field<DataGridView>(f, "dgvOneRegister");
+                one[1, 0].Value = "12";
+                TestUtil.Call(f, "dgvOneRegister_CellEndEdit", one, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal("12", one[1, 0].Value);
+
+                // The address typed next shows that register's value.
+                one[0, 0].Value = "06";
+                TestUtil.Call(f, "dgvOneRegister_CellEndEdit", one, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(CDefineANSG04.T_Register.getData("06").Value, one[1, 0].Value);
+            }
+            finally
+            {
+                TestUtil.Logout(f);
+            }
         }
 
         [Fact]
