@@ -1156,7 +1156,7 @@ namespace LandeNix
                 MM_Touch.Checked = false;
                 TBar_Percent.Checked = false;
                 TBar_Touch.Checked = false;
-                MM_PercentOneChannel.Enabled = false;
+                MM_PercentOneChannel.Checked = false;
 
                 InitTouch();
                 InitPercent();
@@ -1500,9 +1500,6 @@ namespace LandeNix
                         break;
                     case CRPacket.PKKind.PK_REG_A:
                         BIProc(RPK);
-                        // Set after BIProc, so when this case runs the flag ends up true for the
-                        // next tick.
-                        m_bRelayOnFlag = true;
                         break;
                     case CRPacket.PKKind.PK_REG_I:
                         EndProgress(Result.SUCC);

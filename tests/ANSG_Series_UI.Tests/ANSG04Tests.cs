@@ -29,6 +29,13 @@ namespace LandeNix.Tests
             return f;
         }
 
+        /// <summary>Hands replies to the form's packet timer and runs one tick of it.</summary>
+        private static void Tick(FormMainANSG04 f, params string[] replies)
+        {
+            foreach (string r in replies) CDefineANSG04.T_RPKQue.Enqueue(new CRPacket(r));
+            TestUtil.Call(f, "timer_PKProc_Tick", f, EventArgs.Empty);
+        }
+
         [Fact]
         public void RegisterStrings_CountPrefixMatchesEntries()
         {
@@ -145,6 +152,43 @@ namespace LandeNix.Tests
             finally
             {
                 TestUtil.Logout(f);
+            }
+        }
+
+        [Fact]
+        public void BaseInfo_InvalidReplyOrRelaysDropping_LockCommandsAndMonitoring()
+        {
+            CDefineANSG04.T_AverageCnt = 1;
+            CDefineANSG04.T_RPKQue.Clear();
+            FormMainANSG04 f = Open(CDefine.LOGIN_ID.Admin);
+            try
+            {
+                ToolStripMenuItem regRead = TestUtil.Field<ToolStripMenuItem>(f, "GM_RegRead");
+                ToolStripMenuItem oneCh = TestUtil.Field<ToolStripMenuItem>(f, "MM_PercentOneChannel");
+
+                // No channel enabled: the base info is invalid, so both relays on unlock nothing.
+                Tick(f, "$RA040100470A1A005D01#", "$HRDEED#");
+                Assert.False(regRead.Enabled);
+
+                Tick(f, "$RA04010F470A1A005D01#", "$HRDEED#");
+                Assert.True(regRead.Enabled);
+
+                oneCh.Checked = true;
+                TestUtil.Call(f, "MM_PercentOneChannel_Click", oneCh, EventArgs.Empty);
+                Feed("$RO0400000064#");
+                Assert.True(TestUtil.WaitFor(() => CDefineANSG04.T_MonitorData.GetData(0).Percent == "1.00"));
+
+                // The board reports both relays off: one-channel percent stops with the other items.
+                Tick(f, "$HRDDDD#");
+                Assert.False(oneCh.Checked);
+                Assert.Equal("0.00", CDefineANSG04.T_MonitorData.GetData(0).Percent);
+            }
+            finally
+            {
+                TestUtil.Logout(f);
+                CDefineANSG04.T_MDDisplay = CDefineANSG04.MDDisplay.None;
+                CDefineANSG04.T_AverageCnt = 4;
+                CDefineANSG04.T_SenseLoop = 0;
             }
         }
 
