@@ -1238,6 +1238,7 @@ namespace LandeNix
             GM_BoardWrite.Enabled = false;
             GM_EEPRomWrite.Enabled = false;
             GM_EEPRomVerify.Enabled = false;
+            GM_EEPRomClear.Enabled = false;
 
             TBar_BoardRead.Enabled = false;
             TBar_BoardWrite.Enabled = false;
@@ -1573,6 +1574,7 @@ namespace LandeNix
                 // and switches the relays off.
                 if (++m_iProgessCnt > C_Progess_Delay_Cnt)
                 {
+                    EndProgress(Result.FAIL);
                     DisconnectProc();
                 }
             }
@@ -2278,13 +2280,16 @@ namespace LandeNix
                 m_FormProgress.ShowDialog(this);
             }
 
+            // Cleared before base info is sent, so a send that fails cannot end this command again.
+            ProgressMod pm = m_ProgressMod;
+            m_ProgressMod = ProgressMod.None;
+
             // Write and verify leave both relays off, so base info is not requested after them.
-            if (m_ProgressMod != ProgressMod.ICEEPWrite && m_ProgressMod != ProgressMod.ICEEPVerify)
+            if (pm != ProgressMod.ICEEPWrite && pm != ProgressMod.ICEEPVerify)
             {
                 Send_BInfo();
             }
 
-            m_ProgressMod = ProgressMod.None;
             m_iProgessCnt = 0;
 
             timer_HWStat.Enabled = true;

@@ -193,6 +193,41 @@ namespace LandeNix.Tests
         }
 
         [Fact]
+        public void PendingCommand_LocksEveryCommand_AndFailsOnceOnTimeout()
+        {
+            FormMainANSG04 f = Open(CDefine.LOGIN_ID.Engineer);
+            // The fail pop-up is modal; it is closed as a user's click would.
+            Timer closer = new Timer { Interval = 50 };
+            closer.Tick += (s, e) => { foreach (Form o in Application.OpenForms) if (o is FormProgress && o.Modal) { o.Close(); break; } };
+            try
+            {
+                // As with the port open, the EEPROM commands are offered.
+                ToolStripMenuItem clear = TestUtil.Field<ToolStripMenuItem>(f, "GM_EEPRomClear");
+                clear.Enabled = true;
+                TestUtil.Call(f, "GM_RegRead_Click", f, EventArgs.Empty);
+                Assert.False(clear.Enabled);
+
+                // No reply: after the timeout the read fails and the form disconnects once.
+                closer.Start();
+                for (int i = 0; i <= 300; i++) TestUtil.Call(f, "timer_PKProc_Tick", f, EventArgs.Empty);
+                closer.Stop();
+                Assert.Equal("I2C Read Fail !!", TestUtil.Field<ToolStripStatusLabel>(f, "StatusLabel").Text);
+                Assert.False(TestUtil.Field<FormProgress>(f, "m_FormProgress").Visible);
+
+                // A port chosen again is not dropped by the next tick.
+                CDefine.T_ComPort = "/dev/ttyUSB-ANSG";
+                TestUtil.Call(f, "timer_PKProc_Tick", f, EventArgs.Empty);
+                Assert.Equal("/dev/ttyUSB-ANSG", CDefine.T_ComPort);
+            }
+            finally
+            {
+                closer.Dispose();
+                TestUtil.Logout(f);
+                CDefine.T_ComPort = "";
+            }
+        }
+
+        [Fact]
         public void PercentReadings_ReachCH3AveragedAndScaled()
         {
             CDefineANSG04.T_MonitorData = new CMonitorData();
