@@ -2425,7 +2425,7 @@ namespace LandeNix
         private void TB_ChipID_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter in the chip ID box applies the change, the same as the menu item.
-            if (e.KeyChar.ToString() == "\r")
+            if (e.KeyChar.ToString() == "\r" && GM_ChipIDChange.Enabled)
             {
                ChipIDChage();
             }

@@ -228,6 +228,26 @@ namespace LandeNix.Tests
         }
 
         [Fact]
+        public void ChipIDEnter_WithoutBoard_StartsNothing()
+        {
+            string id = CDefineANSG04.T_ChipID;
+            FormMainANSG04 f = Open(CDefine.LOGIN_ID.Engineer);
+            try
+            {
+                TextBox box = TestUtil.Field<TextBox>(f, "TB_ChipID");
+                box.Text = "4A";
+                TestUtil.Call(f, "TB_ChipID_KeyPress", box, new KeyPressEventArgs('\r'));
+                Assert.True(TestUtil.Field<ToolStripMenuItem>(f, "FM_Connect").Enabled);
+                Assert.Null(TestUtil.Field<FormProgress>(f, "m_FormProgress"));
+            }
+            finally
+            {
+                TestUtil.Logout(f);
+                CDefineANSG04.T_ChipID = id;
+            }
+        }
+
+        [Fact]
         public void PercentReadings_ReachCH3AveragedAndScaled()
         {
             CDefineANSG04.T_MonitorData = new CMonitorData();
