@@ -268,7 +268,7 @@ namespace LandeNix
             // 
             this.FM_Exit.Image = ((System.Drawing.Image)(resources.GetObject("FM_Exit.Image")));
             this.FM_Exit.Name = "FM_Exit";
-            this.FM_Exit.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.X)));
+            this.FM_Exit.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F4)));
             this.FM_Exit.Size = new System.Drawing.Size(214, 22);
             this.FM_Exit.Text = "Exit (&X)";
             this.FM_Exit.Click += new System.EventHandler(this.FM_Exit_Click);
