@@ -1156,7 +1156,7 @@ namespace LandeNix
                 MM_Touch.Checked = false;
                 TBar_Percent.Checked = false;
                 TBar_Touch.Checked = false;
-                MM_PercentOneChannel.Enabled = false;
+                MM_PercentOneChannel.Checked = false;
 
                 InitTouch();
                 InitPercent();
@@ -1238,6 +1238,7 @@ namespace LandeNix
             GM_BoardWrite.Enabled = false;
             GM_EEPRomWrite.Enabled = false;
             GM_EEPRomVerify.Enabled = false;
+            GM_EEPRomClear.Enabled = false;
 
             TBar_BoardRead.Enabled = false;
             TBar_BoardWrite.Enabled = false;
@@ -1500,9 +1501,6 @@ namespace LandeNix
                         break;
                     case CRPacket.PKKind.PK_REG_A:
                         BIProc(RPK);
-                        // Set after BIProc, so when this case runs the flag ends up true for the
-                        // next tick.
-                        m_bRelayOnFlag = true;
                         break;
                     case CRPacket.PKKind.PK_REG_I:
                         EndProgress(Result.SUCC);
@@ -1576,6 +1574,7 @@ namespace LandeNix
                 // and switches the relays off.
                 if (++m_iProgessCnt > C_Progess_Delay_Cnt)
                 {
+                    EndProgress(Result.FAIL);
                     DisconnectProc();
                 }
             }
@@ -1907,7 +1906,7 @@ namespace LandeNix
 
             // Unknown addresses are left as typed; only known ones are read or written in the
             // register set.
-            if (CDefineANSG04.T_Register.DicRegister.ContainsKey(dgvOneRegister[0, 0].Value.ToString()))
+            if (dgvOneRegister[0, 0].Value != null && CDefineANSG04.T_Register.DicRegister.ContainsKey(dgvOneRegister[0, 0].Value.ToString()))
             {
                 if (iCol == 1)
                 {
@@ -2281,13 +2280,16 @@ namespace LandeNix
                 m_FormProgress.ShowDialog(this);
             }
 
+            // Cleared before base info is sent, so a send that fails cannot end this command again.
+            ProgressMod pm = m_ProgressMod;
+            m_ProgressMod = ProgressMod.None;
+
             // Write and verify leave both relays off, so base info is not requested after them.
-            if (m_ProgressMod != ProgressMod.ICEEPWrite && m_ProgressMod != ProgressMod.ICEEPVerify)
+            if (pm != ProgressMod.ICEEPWrite && pm != ProgressMod.ICEEPVerify)
             {
                 Send_BInfo();
             }
 
-            m_ProgressMod = ProgressMod.None;
             m_iProgessCnt = 0;
 
             timer_HWStat.Enabled = true;
@@ -2423,7 +2425,7 @@ namespace LandeNix
         private void TB_ChipID_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter in the chip ID box applies the change, the same as the menu item.
-            if (e.KeyChar.ToString() == "\r")
+            if (e.KeyChar.ToString() == "\r" && GM_ChipIDChange.Enabled)
             {
                ChipIDChage();
             }

@@ -19,6 +19,23 @@ namespace LandeNix.Tests
             return TestUtil.Receive(th.DoWork, th.Stop, until);
         }
 
+        /// <summary>Opens the main form as the login form does after a login.</summary>
+        private static FormMainANSG04 Open(CDefine.LOGIN_ID login)
+        {
+            CDefine.T_LoginID = login;
+            CDefine.T_ICKind = CDefine.ADIC.ANSG04;
+            FormMainANSG04 f = new FormMainANSG04();
+            f.Show();
+            return f;
+        }
+
+        /// <summary>Hands replies to the form's packet timer and runs one tick of it.</summary>
+        private static void Tick(FormMainANSG04 f, params string[] replies)
+        {
+            foreach (string r in replies) CDefineANSG04.T_RPKQue.Enqueue(new CRPacket(r));
+            TestUtil.Call(f, "timer_PKProc_Tick", f, EventArgs.Empty);
+        }
+
         [Fact]
         public void RegisterStrings_CountPrefixMatchesEntries()
         {
@@ -104,6 +121,129 @@ namespace LandeNix.Tests
                 {
                     TestUtil.Logout(f);
                 }
+            }
+        }
+
+        [Fact]
+        public void RegisterCopy_SetsTheBitsItsSourceAllows()
+        {
+            // Register 01 allows only its low nibble (CH0_EN..CH3_EN).
+            CRegData copy = new CRegData(new CRegister().getData("01"));
+            copy.SetVal_BitCheck("FB");
+            Assert.Equal("0B", copy.Value);
+        }
+
+        [Fact]
+        public void OneRegisterGrid_ValueTypedBeforeAddress_IsKept()
+        {
+            FormMainANSG04 f = Open(CDefine.LOGIN_ID.Admin);
+            try
+            {
+                DataGridView one = TestUtil.Field<DataGridView>(f, "dgvOneRegister");
+                one[1, 0].Value = "12";
+                TestUtil.Call(f, "dgvOneRegister_CellEndEdit", one, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal("12", one[1, 0].Value);
+
+                // The address typed next shows that register's value.
+                one[0, 0].Value = "06";
+                TestUtil.Call(f, "dgvOneRegister_CellEndEdit", one, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(CDefineANSG04.T_Register.getData("06").Value, one[1, 0].Value);
+            }
+            finally
+            {
+                TestUtil.Logout(f);
+            }
+        }
+
+        [Fact]
+        public void BaseInfo_InvalidReplyOrRelaysDropping_LockCommandsAndMonitoring()
+        {
+            CDefineANSG04.T_AverageCnt = 1;
+            CDefineANSG04.T_RPKQue.Clear();
+            FormMainANSG04 f = Open(CDefine.LOGIN_ID.Admin);
+            try
+            {
+                ToolStripMenuItem regRead = TestUtil.Field<ToolStripMenuItem>(f, "GM_RegRead");
+                ToolStripMenuItem oneCh = TestUtil.Field<ToolStripMenuItem>(f, "MM_PercentOneChannel");
+
+                // No channel enabled: the base info is invalid, so both relays on unlock nothing.
+                Tick(f, "$RA040100470A1A005D01#", "$HRDEED#");
+                Assert.False(regRead.Enabled);
+
+                Tick(f, "$RA04010F470A1A005D01#", "$HRDEED#");
+                Assert.True(regRead.Enabled);
+
+                oneCh.Checked = true;
+                TestUtil.Call(f, "MM_PercentOneChannel_Click", oneCh, EventArgs.Empty);
+                Feed("$RO0400000064#");
+                Assert.True(TestUtil.WaitFor(() => CDefineANSG04.T_MonitorData.GetData(0).Percent == "1.00"));
+
+                // The board reports both relays off: one-channel percent stops with the other items.
+                Tick(f, "$HRDDDD#");
+                Assert.False(oneCh.Checked);
+                Assert.Equal("0.00", CDefineANSG04.T_MonitorData.GetData(0).Percent);
+            }
+            finally
+            {
+                TestUtil.Logout(f);
+                CDefineANSG04.T_MDDisplay = CDefineANSG04.MDDisplay.None;
+                CDefineANSG04.T_AverageCnt = 4;
+                CDefineANSG04.T_SenseLoop = 0;
+            }
+        }
+
+        [Fact]
+        public void PendingCommand_LocksEveryCommand_AndFailsOnceOnTimeout()
+        {
+            FormMainANSG04 f = Open(CDefine.LOGIN_ID.Engineer);
+            // The fail pop-up is modal; it is closed as a user's click would.
+            Timer closer = new Timer { Interval = 50 };
+            closer.Tick += (s, e) => { foreach (Form o in Application.OpenForms) if (o is FormProgress && o.Modal) { o.Close(); break; } };
+            try
+            {
+                // As with the port open, the EEPROM commands are offered.
+                ToolStripMenuItem clear = TestUtil.Field<ToolStripMenuItem>(f, "GM_EEPRomClear");
+                clear.Enabled = true;
+                TestUtil.Call(f, "GM_RegRead_Click", f, EventArgs.Empty);
+                Assert.False(clear.Enabled);
+
+                // No reply: after the timeout the read fails and the form disconnects once.
+                closer.Start();
+                for (int i = 0; i <= 300; i++) TestUtil.Call(f, "timer_PKProc_Tick", f, EventArgs.Empty);
+                closer.Stop();
+                Assert.Equal("I2C Read Fail !!", TestUtil.Field<ToolStripStatusLabel>(f, "StatusLabel").Text);
+                Assert.False(TestUtil.Field<FormProgress>(f, "m_FormProgress").Visible);
+
+                // A port chosen again is not dropped by the next tick.
+                CDefine.T_ComPort = "/dev/ttyUSB-ANSG";
+                TestUtil.Call(f, "timer_PKProc_Tick", f, EventArgs.Empty);
+                Assert.Equal("/dev/ttyUSB-ANSG", CDefine.T_ComPort);
+            }
+            finally
+            {
+                closer.Dispose();
+                TestUtil.Logout(f);
+                CDefine.T_ComPort = "";
+            }
+        }
+
+        [Fact]
+        public void ChipIDEnter_WithoutBoard_StartsNothing()
+        {
+            string id = CDefineANSG04.T_ChipID;
+            FormMainANSG04 f = Open(CDefine.LOGIN_ID.Engineer);
+            try
+            {
+                TextBox box = TestUtil.Field<TextBox>(f, "TB_ChipID");
+                box.Text = "4A";
+                TestUtil.Call(f, "TB_ChipID_KeyPress", box, new KeyPressEventArgs('\r'));
+                Assert.True(TestUtil.Field<ToolStripMenuItem>(f, "FM_Connect").Enabled);
+                Assert.Null(TestUtil.Field<FormProgress>(f, "m_FormProgress"));
+            }
+            finally
+            {
+                TestUtil.Logout(f);
+                CDefineANSG04.T_ChipID = id;
             }
         }
 
