@@ -471,7 +471,8 @@ namespace LandeNix
             // 
             this.GM_EEPRomClear.Image = ((System.Drawing.Image)(resources.GetObject("GM_EEPRomClear.Image")));
             this.GM_EEPRomClear.Name = "GM_EEPRomClear";
-            this.GM_EEPRomClear.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.A)));
+            this.GM_EEPRomClear.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) 
+            | System.Windows.Forms.Keys.E)));
             this.GM_EEPRomClear.Size = new System.Drawing.Size(254, 22);
             this.GM_EEPRomClear.Text = "EEPRom Clear (&A)";
             this.GM_EEPRomClear.Click += new System.EventHandler(this.GM_EEPRomClear_Click);
