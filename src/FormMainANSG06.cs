@@ -1366,12 +1366,13 @@ namespace LandeNix
             }
 
             // Counts ticks while an operation waits for its reply. Passing C_Progess_Delay_Cnt
-            // disconnects the whole session.
+            // ends the operation as a failure and disconnects the whole session.
             if (m_ProgressMod != ProgressMod.None)
             {
                 m_iProgessCnt++;
                 if (m_iProgessCnt > C_Progess_Delay_Cnt)
                 {
+                    EndProgress(Result.FAIL);
                     DisconnectProc();
                 }
             }

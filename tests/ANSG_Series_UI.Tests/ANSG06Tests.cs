@@ -123,6 +123,28 @@ namespace LandeNix.Tests
         }
 
         [Fact]
+        public void NoReply_TimeoutEndsTheOperationOnce()
+        {
+            FormMainANSG06 f = OpenMain();
+            ToolStripButton relay5V = TestUtil.Field<ToolStripButton>(f, "TBar_5V");
+            // The fail pop-up closes itself after 10 s; a click closes it at once.
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+            closer.Tick += (s, e) => { foreach (FormProgress p in Application.OpenForms.OfType<FormProgress>().ToList()) p.Close(); };
+            closer.Start();
+
+            TestUtil.Call(f, "GM_RegRead_Click", null, EventArgs.Empty);  // no board: no reply comes
+            for (int i = 0; i < 301; i++)
+                TestUtil.Call(f, "timer_PKProc_Tick", null, EventArgs.Empty);
+            closer.Stop();
+            Assert.Equal("None", TestUtil.Field<object>(f, "m_ProgressMod").ToString());
+
+            // After reconnecting, the next tick leaves the session alone.
+            relay5V.Checked = true;
+            TestUtil.Call(f, "timer_PKProc_Tick", null, EventArgs.Empty);
+            Assert.True(relay5V.Checked);
+        }
+
+        [Fact]
         public void Graph_AdminGetsEightCharts_DM1ChartShowsItsPercent()
         {
             CDefine.T_ICKind = CDefine.ADIC.ANSG06;
