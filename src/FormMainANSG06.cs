@@ -1294,7 +1294,6 @@ namespace LandeNix
 
                     case CRPacket.PKKind.PK_REG_A:
                         BIProc(RPK);
-                        m_bRelayOnFlag = true;
                         break;
 
                     case CRPacket.PKKind.PK_REG_I:

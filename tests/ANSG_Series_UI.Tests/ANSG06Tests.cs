@@ -123,6 +123,20 @@ namespace LandeNix.Tests
         }
 
         [Fact]
+        public void BaseInfo_WithNoChannelEnabled_KeepsRegisterCommandsLocked()
+        {
+            FormMainANSG06 f = OpenMain();
+            ToolStripMenuItem read = TestUtil.Field<ToolStripMenuItem>(f, "GM_RegRead");
+
+            // Base info, then the board's relay state (both on) refreshes the commands.
+            Feed(f, "$RA0401001A00470A5D01#$HRDEED#", 3);
+            Assert.False(read.Enabled);
+
+            Feed(f, "$RA04013F1A00470A5D01#$HRDEED#", 3);
+            Assert.True(read.Enabled);
+        }
+
+        [Fact]
         public void NoReply_TimeoutEndsTheOperationOnce()
         {
             FormMainANSG06 f = OpenMain();
