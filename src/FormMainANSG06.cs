@@ -1060,6 +1060,7 @@ namespace LandeNix
             GM_BoardWrite.Enabled = false;
             GM_EEPRomWrite.Enabled = false;
             GM_EEPRomVerify.Enabled = false;
+            GM_EEPRomClear.Enabled = false;
             TBar_BoardRead.Enabled = false;
             TBar_BoardWrite.Enabled = false;
             TBar_RegRead.Enabled = false;
@@ -2147,8 +2148,9 @@ namespace LandeNix
 
         private void TB_ChipID_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter in the field applies the chip ID, the same as the menu command.
-            if (e.KeyChar.ToString() == "\r")
+            // Enter in the field applies the chip ID, the same as the menu command, once the port
+            // is open and no other operation is pending.
+            if ((e.KeyChar.ToString() == "\r") && serialPort.IsOpen && (m_ProgressMod == ProgressMod.None))
             {
                 ChipIDChage();
             }

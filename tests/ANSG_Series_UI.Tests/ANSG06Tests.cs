@@ -137,6 +137,24 @@ namespace LandeNix.Tests
         }
 
         [Fact]
+        public void PendingOperation_LocksEEPRomClear_ChipIDEnterNeedsAnOpenPort()
+        {
+            FormMainANSG06 f = OpenMain();
+            ToolStripMenuItem connect = TestUtil.Field<ToolStripMenuItem>(f, "FM_Connect");
+            ToolStripMenuItem clear = TestUtil.Field<ToolStripMenuItem>(f, "GM_EEPRomClear");
+
+            // Enter in the chip ID box with no port open starts nothing, so the form stays usable.
+            TestUtil.Call(f, "TB_ChipID_KeyPress", null, new KeyPressEventArgs('\r'));
+            Assert.True(connect.Enabled);
+
+            clear.Enabled = true;  // as with the port open
+            TestUtil.Call(f, "GM_RegRead_Click", null, EventArgs.Empty);
+            Assert.False(clear.Enabled);
+            Feed(f, "$RR0201125A07#", 2);  // the reply ends the read
+            Assert.True(connect.Enabled);
+        }
+
+        [Fact]
         public void NoReply_TimeoutEndsTheOperationOnce()
         {
             FormMainANSG06 f = OpenMain();
