@@ -1996,6 +1996,8 @@ namespace LandeNix
             // requested. All other operations refresh it.
             if ((m_ProgressMod != ProgressMod.ICEEPWrite) && (m_ProgressMod != ProgressMod.ICEEPVerify))
             {
+                // Cleared first, so a failing send here cannot end this operation once more.
+                m_ProgressMod = ProgressMod.None;
                 Send_BInfo();
             }
             // Clears the pending state, so later replies and the timeout counter no longer apply.
