@@ -1601,7 +1601,7 @@ namespace LandeNix
             string ValueStr = (string)DGV_Reg.Rows[intCurRow].Cells[intCurColumn].Value;
             // An empty cell becomes "00", and text that is not hex is also replaced with "00"
             // before storing.
-            if (ValueStr == null)
+            if (string.IsNullOrEmpty(ValueStr))
             {
                 ValueStr = "00";
             }
@@ -1788,11 +1788,11 @@ namespace LandeNix
             {
                 Convert.ToInt16(TBox_SetVal1.Text, 16);
             }
-            catch (FormatException fe)
+            catch (Exception fe)
             {
                 string errmsg = fe.Message;
-                // A character that is not hex resets the nibble to "0". The assignment fires this
-                // handler again, now with valid text.
+                // Empty text or a character that is not hex resets the nibble to "0". The
+                // assignment fires this handler again, now with valid text.
                 TBox_SetVal1.Text = "0";
             }
 
@@ -1805,7 +1805,7 @@ namespace LandeNix
             {
                 Convert.ToInt16(TBox_SetVal0.Text, 16);
             }
-            catch (FormatException fe)
+            catch (Exception fe)
             {
                 string errmsg = fe.Message;
                 TBox_SetVal0.Text = "0";

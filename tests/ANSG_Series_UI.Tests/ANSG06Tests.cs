@@ -102,6 +102,24 @@ namespace LandeNix.Tests
         }
 
         [Fact]
+        public void EmptiedHexText_NibbleBoxAndValueCellBecomeZero()
+        {
+            FormMainANSG06 f = OpenMain();
+            TextBox nibble = TestUtil.Field<TextBox>(f, "TBox_SetVal0");
+            nibble.Text = "";
+            Assert.Equal("0", nibble.Text);
+
+            // Register 05's value cell (row 1, column 1) edited to empty text.
+            DataGridView dgv = TestUtil.Field<DataGridView>(f, "DGV_Reg");
+            CDefineANSG06.T_Register.setVal("05", "A5");
+            dgv.CurrentCell = dgv.Rows[1].Cells[1];
+            dgv.CurrentCell.Value = "";
+            TestUtil.Call(f, "DGV_Reg_CellEndEdit", dgv, new DataGridViewCellEventArgs(1, 1));
+            Assert.Equal("00", dgv.CurrentCell.Value);
+            Assert.Equal("00", CDefineANSG06.T_Register.getData("05").Value);
+        }
+
+        [Fact]
         public void PercentCodes_ReachTheDummyChannels_WithDM2DisabledAndEnabled()
         {
             CDefineANSG06.T_MDDisplay = CDefineANSG06.MDDisplay.ALL;
