@@ -73,7 +73,7 @@ namespace LandeNix.ANSG06
         }
 
         /// <summary>
-        /// Bit enables are not copied, so every entry in the new instance's array is false.
+        /// Copies every field, bit names and bit enables included, into new arrays.
         /// </summary>
         public CRegData(CRegData cr)
         {
@@ -82,6 +82,7 @@ namespace LandeNix.ANSG06
             m_bComEN = cr.m_bComEN;
             m_bDebug = cr.m_bDebug;
             Array.Copy(cr.m_saBName, m_saBName, 8);
+            Array.Copy(cr.m_baBEnable, m_baBEnable, 8);
         }
 
         /// <summary>

@@ -102,6 +102,19 @@ namespace LandeNix.Tests
         }
 
         [Fact]
+        public void RegisterCopy_TakesValuesThroughTheSameBitEnables()
+        {
+            CRegister reg = new CRegister();
+            CRegData copy05 = new CRegData(reg.getData("05"));
+            copy05.SetVal_BitCheck("A5");
+            Assert.Equal("A5", copy05.Value);
+
+            CRegData copy01 = new CRegData(reg.getData("01"));  // bits 7 and 6 are locked
+            copy01.SetVal_BitCheck("FF");
+            Assert.Equal("3F", copy01.Value);
+        }
+
+        [Fact]
         public void EmptiedHexText_NibbleBoxAndValueCellBecomeZero()
         {
             FormMainANSG06 f = OpenMain();
