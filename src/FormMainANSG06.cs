@@ -977,13 +977,11 @@ namespace LandeNix
             else                //Relay Off
             {
                 // With relays off, all monitoring checks are forced off and the readings reset.
-                // The one-channel item is only disabled here, not unchecked, so its check state
-                // can still keep percent data.
                 MM_Percent.Checked = false;
                 MM_Touch.Checked = false;
                 TBar_Percent.Checked = false;
                 TBar_Touch.Checked = false;
-                MM_PercentOneChannel.Enabled = false;
+                MM_PercentOneChannel.Checked = false;
                 InitTouch();
                 InitPercent();
                 if (!TBar_Touch.Checked)

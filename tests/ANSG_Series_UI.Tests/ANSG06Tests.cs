@@ -168,6 +168,21 @@ namespace LandeNix.Tests
         }
 
         [Fact]
+        public void RelaysReportedOff_UncheckOneChannelPercent_LikeTheOtherMonitoringItems()
+        {
+            FormMainANSG06 f = OpenMain();
+            ToolStripMenuItem touch = TestUtil.Field<ToolStripMenuItem>(f, "MM_Touch");
+            ToolStripMenuItem oneChannel = TestUtil.Field<ToolStripMenuItem>(f, "MM_PercentOneChannel");
+            Feed(f, "$RA04013F1A00470A5D01#$HRDEED#", 3);
+            oneChannel.PerformClick();
+            Assert.True(touch.Checked && oneChannel.Checked);
+
+            Feed(f, "$HRDEDD#", 2);
+            Assert.False(touch.Checked);
+            Assert.False(oneChannel.Checked);
+        }
+
+        [Fact]
         public void PendingOperation_LocksEEPRomClear_ChipIDEnterNeedsAnOpenPort()
         {
             FormMainANSG06 f = OpenMain();
