@@ -399,7 +399,7 @@ namespace LandeNix
             // 
             this.FM_Exit.Image = ((System.Drawing.Image)(resources.GetObject("FM_Exit.Image")));
             this.FM_Exit.Name = "FM_Exit";
-            this.FM_Exit.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.X)));
+            this.FM_Exit.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F4)));
             this.FM_Exit.Size = new System.Drawing.Size(214, 22);
             this.FM_Exit.Text = "Exit (&X)";
             this.FM_Exit.Click += new System.EventHandler(this.FM_Exit_Click);
@@ -602,7 +602,8 @@ namespace LandeNix
             // 
             this.GM_EEPRomClear.Image = ((System.Drawing.Image)(resources.GetObject("GM_EEPRomClear.Image")));
             this.GM_EEPRomClear.Name = "GM_EEPRomClear";
-            this.GM_EEPRomClear.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.A)));
+            this.GM_EEPRomClear.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) 
+            | System.Windows.Forms.Keys.E)));
             this.GM_EEPRomClear.Size = new System.Drawing.Size(254, 22);
             this.GM_EEPRomClear.Text = "EEPRom Clear (&A)";
             this.GM_EEPRomClear.Click += new System.EventHandler(this.GM_EEPRomClear_Click);

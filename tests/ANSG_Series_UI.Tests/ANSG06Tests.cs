@@ -201,6 +201,18 @@ namespace LandeNix.Tests
         }
 
         [Fact]
+        public void CtrlA_InTheChipIDBox_DoesNotClearTheEEPRom()
+        {
+            FormMainANSG06 f = OpenMain();
+            TextBox chipID = TestUtil.Field<TextBox>(f, "TB_ChipID");
+            TestUtil.Field<ToolStripMenuItem>(f, "GM_EEPRomClear").Enabled = true;  // as with the port open
+
+            Message key = Message.Create(chipID.Handle, 0x0100 /* WM_KEYDOWN */, (IntPtr)Keys.A, IntPtr.Zero);
+            TestUtil.Call(chipID, "ProcessCmdKey", key, Keys.Control | Keys.A);
+            Assert.Equal("None", TestUtil.Field<object>(f, "m_ProgressMod").ToString());
+        }
+
+        [Fact]
         public void NoReply_TimeoutEndsTheOperationOnce()
         {
             FormMainANSG06 f = OpenMain();
