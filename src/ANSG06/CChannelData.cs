@@ -56,9 +56,9 @@ namespace LandeNix.ANSG06
                 return;
             }
             double dData = Convert.ToInt32(Val, 16);
-            // The value is 24-bit two's complement, for example "FFFFFE" = 16777214 becomes -2.
-            // Exactly 0x800000 stays positive because the test is '>', not '>='.
-            if (dData > Math.Pow(2, 23)) // signed 변환
+            // The value is 24-bit two's complement, for example "FFFFFE" = 16777214 becomes -2
+            // and "800000" the most negative, -8388608.
+            if (dData >= Math.Pow(2, 23)) // signed 변환
             {
                 dData = -(Math.Pow(2, 24) - dData);
             }
@@ -90,7 +90,7 @@ namespace LandeNix.ANSG06
                 return;
             }
 
-            if (dData > Math.Pow(2, 23)) // signed 변환
+            if (dData >= Math.Pow(2, 23)) // signed 변환
             {
                 dData = -(Math.Pow(2, 24) - dData);
             }
