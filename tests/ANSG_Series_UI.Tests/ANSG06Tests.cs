@@ -154,29 +154,24 @@ namespace LandeNix.Tests
         }
 
         [Fact]
-        public void BaseInfo_WithNoChannelEnabled_KeepsRegisterCommandsLocked()
+        public void BaseInfoAndRelayReplies_SetTheRegisterAndMonitoringItems()
         {
             FormMainANSG06 f = OpenMain();
             ToolStripMenuItem read = TestUtil.Field<ToolStripMenuItem>(f, "GM_RegRead");
+            ToolStripMenuItem touch = TestUtil.Field<ToolStripMenuItem>(f, "MM_Touch");
+            ToolStripMenuItem oneChannel = TestUtil.Field<ToolStripMenuItem>(f, "MM_PercentOneChannel");
 
-            // Base info, then the board's relay state (both on) refreshes the commands.
+            // Base info with no channel enabled, then the board's relay state (both on) refreshes
+            // the commands: they stay locked.
             Feed(f, "$RA0401001A00470A5D01#$HRDEED#", 3);
             Assert.False(read.Enabled);
 
             Feed(f, "$RA04013F1A00470A5D01#$HRDEED#", 3);
             Assert.True(read.Enabled);
-        }
 
-        [Fact]
-        public void RelaysReportedOff_UncheckOneChannelPercent_LikeTheOtherMonitoringItems()
-        {
-            FormMainANSG06 f = OpenMain();
-            ToolStripMenuItem touch = TestUtil.Field<ToolStripMenuItem>(f, "MM_Touch");
-            ToolStripMenuItem oneChannel = TestUtil.Field<ToolStripMenuItem>(f, "MM_PercentOneChannel");
-            Feed(f, "$RA04013F1A00470A5D01#$HRDEED#", 3);
+            // The board reports a relay off: one-channel percent is unchecked like touch.
             oneChannel.PerformClick();
             Assert.True(touch.Checked && oneChannel.Checked);
-
             Feed(f, "$HRDEDD#", 2);
             Assert.False(touch.Checked);
             Assert.False(oneChannel.Checked);
