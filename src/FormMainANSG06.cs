@@ -977,13 +977,11 @@ namespace LandeNix
             else                //Relay Off
             {
                 // With relays off, all monitoring checks are forced off and the readings reset.
-                // The one-channel item is only disabled here, not unchecked, so its check state
-                // can still keep percent data.
                 MM_Percent.Checked = false;
                 MM_Touch.Checked = false;
                 TBar_Percent.Checked = false;
                 TBar_Touch.Checked = false;
-                MM_PercentOneChannel.Enabled = false;
+                MM_PercentOneChannel.Checked = false;
                 InitTouch();
                 InitPercent();
                 if (!TBar_Touch.Checked)
@@ -1060,6 +1058,7 @@ namespace LandeNix
             GM_BoardWrite.Enabled = false;
             GM_EEPRomWrite.Enabled = false;
             GM_EEPRomVerify.Enabled = false;
+            GM_EEPRomClear.Enabled = false;
             TBar_BoardRead.Enabled = false;
             TBar_BoardWrite.Enabled = false;
             TBar_RegRead.Enabled = false;
@@ -1294,7 +1293,6 @@ namespace LandeNix
 
                     case CRPacket.PKKind.PK_REG_A:
                         BIProc(RPK);
-                        m_bRelayOnFlag = true;
                         break;
 
                     case CRPacket.PKKind.PK_REG_I:
@@ -1366,12 +1364,13 @@ namespace LandeNix
             }
 
             // Counts ticks while an operation waits for its reply. Passing C_Progess_Delay_Cnt
-            // disconnects the whole session.
+            // ends the operation as a failure and disconnects the whole session.
             if (m_ProgressMod != ProgressMod.None)
             {
                 m_iProgessCnt++;
                 if (m_iProgessCnt > C_Progess_Delay_Cnt)
                 {
+                    EndProgress(Result.FAIL);
                     DisconnectProc();
                 }
             }
@@ -1600,7 +1599,7 @@ namespace LandeNix
             string ValueStr = (string)DGV_Reg.Rows[intCurRow].Cells[intCurColumn].Value;
             // An empty cell becomes "00", and text that is not hex is also replaced with "00"
             // before storing.
-            if (ValueStr == null)
+            if (string.IsNullOrEmpty(ValueStr))
             {
                 ValueStr = "00";
             }
@@ -1787,11 +1786,11 @@ namespace LandeNix
             {
                 Convert.ToInt16(TBox_SetVal1.Text, 16);
             }
-            catch (FormatException fe)
+            catch (Exception fe)
             {
                 string errmsg = fe.Message;
-                // A character that is not hex resets the nibble to "0". The assignment fires this
-                // handler again, now with valid text.
+                // Empty text or a character that is not hex resets the nibble to "0". The
+                // assignment fires this handler again, now with valid text.
                 TBox_SetVal1.Text = "0";
             }
 
@@ -1804,7 +1803,7 @@ namespace LandeNix
             {
                 Convert.ToInt16(TBox_SetVal0.Text, 16);
             }
-            catch (FormatException fe)
+            catch (Exception fe)
             {
                 string errmsg = fe.Message;
                 TBox_SetVal0.Text = "0";
@@ -1995,6 +1994,8 @@ namespace LandeNix
             // requested. All other operations refresh it.
             if ((m_ProgressMod != ProgressMod.ICEEPWrite) && (m_ProgressMod != ProgressMod.ICEEPVerify))
             {
+                // Cleared first, so a failing send here cannot end this operation once more.
+                m_ProgressMod = ProgressMod.None;
                 Send_BInfo();
             }
             // Clears the pending state, so later replies and the timeout counter no longer apply.
@@ -2147,8 +2148,9 @@ namespace LandeNix
 
         private void TB_ChipID_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter in the field applies the chip ID, the same as the menu command.
-            if (e.KeyChar.ToString() == "\r")
+            // Enter in the field applies the chip ID, the same as the menu command, once the port
+            // is open and no other operation is pending.
+            if ((e.KeyChar.ToString() == "\r") && serialPort.IsOpen && (m_ProgressMod == ProgressMod.None))
             {
                 ChipIDChage();
             }

@@ -102,6 +102,37 @@ namespace LandeNix.Tests
         }
 
         [Fact]
+        public void RegisterCopy_TakesValuesThroughTheSameBitEnables()
+        {
+            CRegister reg = new CRegister();
+            CRegData copy05 = new CRegData(reg.getData("05"));
+            copy05.SetVal_BitCheck("A5");
+            Assert.Equal("A5", copy05.Value);
+
+            CRegData copy01 = new CRegData(reg.getData("01"));  // bits 7 and 6 are locked
+            copy01.SetVal_BitCheck("FF");
+            Assert.Equal("3F", copy01.Value);
+        }
+
+        [Fact]
+        public void EmptiedHexText_NibbleBoxAndValueCellBecomeZero()
+        {
+            FormMainANSG06 f = OpenMain();
+            TextBox nibble = TestUtil.Field<TextBox>(f, "TBox_SetVal0");
+            nibble.Text = "";
+            Assert.Equal("0", nibble.Text);
+
+            // Register 05's value cell (row 1, column 1) edited to empty text.
+            DataGridView dgv = TestUtil.Field<DataGridView>(f, "DGV_Reg");
+            CDefineANSG06.T_Register.setVal("05", "A5");
+            dgv.CurrentCell = dgv.Rows[1].Cells[1];
+            dgv.CurrentCell.Value = "";
+            TestUtil.Call(f, "DGV_Reg_CellEndEdit", dgv, new DataGridViewCellEventArgs(1, 1));
+            Assert.Equal("00", dgv.CurrentCell.Value);
+            Assert.Equal("00", CDefineANSG06.T_Register.getData("05").Value);
+        }
+
+        [Fact]
         public void PercentCodes_ReachTheDummyChannels_WithDM2DisabledAndEnabled()
         {
             CDefineANSG06.T_MDDisplay = CDefineANSG06.MDDisplay.ALL;
@@ -120,6 +151,82 @@ namespace LandeNix.Tests
             Feed(f, dm2 + dm1.Replace("03E8", "01F4"), 1);
             Assert.Equal("5.00%", boxes[6].Text);
             Assert.Equal("20.00%", boxes[7].Text);
+        }
+
+        [Fact]
+        public void BaseInfoAndRelayReplies_SetTheRegisterAndMonitoringItems()
+        {
+            FormMainANSG06 f = OpenMain();
+            ToolStripMenuItem read = TestUtil.Field<ToolStripMenuItem>(f, "GM_RegRead");
+            ToolStripMenuItem touch = TestUtil.Field<ToolStripMenuItem>(f, "MM_Touch");
+            ToolStripMenuItem oneChannel = TestUtil.Field<ToolStripMenuItem>(f, "MM_PercentOneChannel");
+
+            // Base info with no channel enabled, then the board's relay state (both on) refreshes
+            // the commands: they stay locked.
+            Feed(f, "$RA0401001A00470A5D01#$HRDEED#", 3);
+            Assert.False(read.Enabled);
+
+            Feed(f, "$RA04013F1A00470A5D01#$HRDEED#", 3);
+            Assert.True(read.Enabled);
+
+            // The board reports a relay off: one-channel percent is unchecked like touch.
+            oneChannel.PerformClick();
+            Assert.True(touch.Checked && oneChannel.Checked);
+            Feed(f, "$HRDEDD#", 2);
+            Assert.False(touch.Checked);
+            Assert.False(oneChannel.Checked);
+        }
+
+        [Fact]
+        public void PendingOperation_LocksEEPRomClear_ChipIDEnterNeedsAnOpenPort()
+        {
+            FormMainANSG06 f = OpenMain();
+            ToolStripMenuItem connect = TestUtil.Field<ToolStripMenuItem>(f, "FM_Connect");
+            ToolStripMenuItem clear = TestUtil.Field<ToolStripMenuItem>(f, "GM_EEPRomClear");
+
+            // Enter in the chip ID box with no port open starts nothing, so the form stays usable.
+            TestUtil.Call(f, "TB_ChipID_KeyPress", null, new KeyPressEventArgs('\r'));
+            Assert.True(connect.Enabled);
+
+            clear.Enabled = true;  // as with the port open
+            TestUtil.Call(f, "GM_RegRead_Click", null, EventArgs.Empty);
+            Assert.False(clear.Enabled);
+            Feed(f, "$RR0201125A07#", 2);  // the reply ends the read
+            Assert.True(connect.Enabled);
+        }
+
+        [Fact]
+        public void CtrlA_InTheChipIDBox_DoesNotClearTheEEPRom()
+        {
+            FormMainANSG06 f = OpenMain();
+            TextBox chipID = TestUtil.Field<TextBox>(f, "TB_ChipID");
+            TestUtil.Field<ToolStripMenuItem>(f, "GM_EEPRomClear").Enabled = true;  // as with the port open
+
+            Message key = Message.Create(chipID.Handle, 0x0100 /* WM_KEYDOWN */, (IntPtr)Keys.A, IntPtr.Zero);
+            TestUtil.Call(chipID, "ProcessCmdKey", key, Keys.Control | Keys.A);
+            Assert.Equal("None", TestUtil.Field<object>(f, "m_ProgressMod").ToString());
+        }
+
+        [Fact]
+        public void NoReply_TimeoutEndsTheOperationOnce()
+        {
+            FormMainANSG06 f = OpenMain();
+            ToolStripButton relay5V = TestUtil.Field<ToolStripButton>(f, "TBar_5V");
+            // The fail pop-up closes itself after 10 s; a click closes it at once.
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+            closer.Tick += (s, e) => { foreach (FormProgress p in Application.OpenForms.OfType<FormProgress>().ToList()) p.Close(); };
+            closer.Start();
+
+            TestUtil.Call(f, "GM_RegRead_Click", null, EventArgs.Empty);  // no board: no reply comes
+            for (int i = 0; i < 301; i++)
+                TestUtil.Call(f, "timer_PKProc_Tick", null, EventArgs.Empty);
+            closer.Stop();
+            Assert.Equal("None", TestUtil.Field<object>(f, "m_ProgressMod").ToString());
+
+            // After reconnecting, the next tick leaves the session alone.
+            relay5V.Checked = true;
+            TestUtil.Call(f, "timer_PKProc_Tick", null, EventArgs.Empty);
+            Assert.True(relay5V.Checked);
         }
 
         [Fact]
