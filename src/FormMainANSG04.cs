@@ -2424,8 +2424,9 @@ namespace LandeNix
 
         private void TB_ChipID_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter in the chip ID box applies the change, the same as the menu item.
-            if (e.KeyChar.ToString() == "\r" && GM_ChipIDChange.Enabled)
+            // Enter in the chip ID box applies the change, the same as the menu item, once the port
+            // is open and no other command is pending.
+            if (e.KeyChar.ToString() == "\r" && serialPort.IsOpen && m_ProgressMod == ProgressMod.None)
             {
                ChipIDChage();
             }

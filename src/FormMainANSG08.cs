@@ -2086,7 +2086,8 @@ namespace LandeNix
 
         private void TB_ChipID_KeyPress(Object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar.ToString() == "\r")
+            // Enter applies the chip ID once the port is open and no other operation is pending.
+            if (e.KeyChar.ToString() == "\r" && serialPort.IsOpen && m_ProgressMod == ProgressMod.None)
             {
                 ChipIDChage();
             }

@@ -127,17 +127,16 @@ namespace LandeNix.Tests
         }
 
         [Fact]
-        public void PendingOperation_EndsAsFailed_WhenNotSentOrNotAnswered()
+        public void ChipIDEnterWithoutPort_StartsNothing_NoReplyEndsAsFailed()
         {
             Open();
             ToolStripStatusLabel status = TestUtil.Field<ToolStripStatusLabel>(m_Form, "StatusLabel");
             ToolStripMenuItem connect = TestUtil.Field<ToolStripMenuItem>(m_Form, "FM_Connect");
             using (Timer t = ClickFailPopup())
             {
-                // Enter in the Chip ID box before any port is open: the change cannot be sent.
+                // Enter in the Chip ID box before any port is open starts nothing; the form stays usable.
                 Ctl("TB_ChipID").Text = "4A";
                 TestUtil.Call(m_Form, "TB_ChipID_KeyPress", null, new KeyPressEventArgs('\r'));
-                Assert.Equal("Chip ID Change Fail !!", status.Text);
                 Assert.True(connect.Enabled);
 
                 // An I2C Read that gets no reply: the watchdog ends it as failed after 300 ticks.
