@@ -37,7 +37,7 @@ namespace BLib
             for (int i = 0; i < 8; i++)
             {
                 if (BinArr[i] == true)
-                    x = x | (int)(0x01 << i);
+                    x = x | (0x01 << i);
             }
 
             return x;
@@ -50,7 +50,7 @@ namespace BLib
             for (int i = 0; i < 8; i++)
             {
                 if (BinArr[i] > 0)
-                    x = x | (int)(0x01 << i);
+                    x = x | (0x01 << i);
             }
 
             return x;
