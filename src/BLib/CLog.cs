@@ -59,7 +59,7 @@ namespace BLib
                 }
                 finally
                 {
-                    if (sw != null) ((IDisposable)sw).Dispose();
+                    if (sw != null) sw.Dispose();
                 }
             }
             finally
@@ -96,7 +96,7 @@ namespace BLib
                 }
                 finally
                 {
-                    if (sw != null) ((IDisposable)sw).Dispose();
+                    if (sw != null) sw.Dispose();
                 }
             }
             finally
@@ -133,7 +133,7 @@ namespace BLib
                 }
                 finally
                 {
-                    if (sw != null) ((IDisposable)sw).Dispose();
+                    if (sw != null) sw.Dispose();
                 }
             }
             finally
@@ -181,7 +181,7 @@ namespace BLib
                 }
                 finally
                 {
-                    if (sw != null) ((IDisposable)sw).Dispose();
+                    if (sw != null) sw.Dispose();
                 }
             }
             finally
