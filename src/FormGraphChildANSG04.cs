@@ -98,11 +98,11 @@ namespace LandeNix
 		private void FormGraphChild_Load(object sender, EventArgs e)
 		{
 			// LABEL REFRESH
-			if (m_iChannel == 4)
+			if (m_iChannel == CDefineANSG04.C_DUMMY1_CH_IDX)
 			{
 				LB_Channel.Text = "DM1";
 			}
-			else if (m_iChannel == 5)
+			else if (m_iChannel == CDefineANSG04.C_DUMMY2_CH_IDX)
 			{
 				LB_Channel.Text = "DM2";
 			}
