@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using LandeNix.ANSG04;
+using LandeNix.ANSG06;
+using LandeNix.ANSG08;
 using static BLib.CLog;
 
 namespace LandeNix
@@ -34,13 +37,13 @@ namespace LandeNix
 			switch (T_ICKind)
 			{
 				case ADIC.ANSG04:
-					listCount = 6;
+					listCount = CDefineANSG04.C_MAX_CH_CNT;
 					break;
 				case ADIC.ANSG08:
-					listCount = 10;
+					listCount = CDefineANSG08.C_MAX_CH_CNT;
 					break;
 				case ADIC.ANSG06:
-					listCount = 8;
+					listCount = CDefineANSG06.C_MAX_CH_CNT;
 					break;
 			}
 			for (int ch = 0; ch < listCount; ch++)
