@@ -1720,7 +1720,7 @@ namespace LandeNix
                 }
             }
 
-            for (int idx = 0; idx < 78; idx++)
+            for (int idx = 0; idx < CRegister.C_REG_CNT; idx++)
             {
                 CRegData RegData = CDefineANSG04.T_Register.getData(CRegister.C_REG_ADDR[idx]);
                 // Non-Admin users see only registers flagged IsComEN; Admin sees all, minus debug
@@ -1758,7 +1758,7 @@ namespace LandeNix
 
             // Must use exactly the same filter and order as InitDGV, or values would land beside
             // the wrong addresses.
-            for (int idx = 0; idx < 78; idx++)
+            for (int idx = 0; idx < CRegister.C_REG_CNT; idx++)
             {
                 CRegData RegData = CDefineANSG04.T_Register.getData(CRegister.C_REG_ADDR[idx]);
                 if (CDefine.T_LoginID == CDefine.LOGIN_ID.Admin || RegData.IsComEN)
@@ -1789,7 +1789,7 @@ namespace LandeNix
             CRegData RegData;
             // Walks all 78 registers without the InitDGV filter, so positions can differ from the
             // grid when registers are hidden.
-            for (int idx = 0; idx < 78; idx++)
+            for (int idx = 0; idx < CRegister.C_REG_CNT; idx++)
             {
                 RegData = CDefineANSG04.T_Register.getData(CRegister.C_REG_ADDR[idx]);
                 
@@ -2217,7 +2217,7 @@ namespace LandeNix
             String val = "";
             // Every register is saved, including ones hidden in the grid, as one line of
             // address+value pairs, e.g. "0103" then the next pair.
-            for (int idx = 0; idx < 78; idx++)
+            for (int idx = 0; idx < CRegister.C_REG_CNT; idx++)
             {
                 val += String.Format("{0}{1}", CRegister.C_REG_ADDR[idx], CDefineANSG04.T_Register.getData(CRegister.C_REG_ADDR[idx]).Value);
             }
