@@ -2299,7 +2299,7 @@ namespace LandeNix
         private void InitTouch()
         {
             // Six display slots: CH0..CH3, DM1, DM2.
-            for (int idx = 0; idx < 6; idx++)
+            for (int idx = 0; idx < CDefineANSG04.C_MAX_CH_CNT; idx++)
             {
                 m_TP_LBList[idx].ForeColor = System.Drawing.SystemColors.WindowText;
                 m_TP_LBList[idx].BackColor = System.Drawing.SystemColors.ControlDark;
@@ -2309,7 +2309,7 @@ namespace LandeNix
 
         private void InitPercent()
         {
-            for (int idx = 0; idx < 6; idx++)
+            for (int idx = 0; idx < CDefineANSG04.C_MAX_CH_CNT; idx++)
             {
                 m_TP_TBList[idx].Text = "0";
             }
@@ -2322,7 +2322,7 @@ namespace LandeNix
         {
             Boolean[] EnArr = CDefineANSG04.T_MonitorData.ChannelEnable;
 
-            for (int idx = 0; idx < 6; idx++)
+            for (int idx = 0; idx < CDefineANSG04.C_MAX_CH_CNT; idx++)
             {
                 // Disabled channels always show as untouched with 0, whatever the monitor data
                 // holds.
