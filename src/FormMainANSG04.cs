@@ -561,11 +561,11 @@ namespace LandeNix
             // through EndProgress.
             StartProgress(ProgressMod.ICReset);
 
-            String replyPK = CSPacketMake.MKPK_RI();
+            String PK = CSPacketMake.MKPK_RI();
 
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[Chip Reset Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[Chip Reset Send Fail !!][" + PK + "]");
             }
         }
 
@@ -575,11 +575,11 @@ namespace LandeNix
 
             // The packet content comes from the register set, so it reflects whatever the grid
             // currently holds.
-            String replyPK = CSPacketMake.MKPK_RR(CDefineANSG04.T_Register.getReadStr());
+            String PK = CSPacketMake.MKPK_RR(CDefineANSG04.T_Register.getReadStr());
             
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[Register Read Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[Register Read Send Fail !!][" + PK + "]");
             }
     
             
@@ -593,11 +593,11 @@ namespace LandeNix
 
             StartProgress(ProgressMod.I2CWrite);
 
-            String replyPK = CSPacketMake.MKPK_RW(CDefineANSG04.T_Register.getWriteStr());
+            String PK = CSPacketMake.MKPK_RW(CDefineANSG04.T_Register.getWriteStr());
 
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[Register Write Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[Register Write Send Fail !!][" + PK + "]");
             }
         }
 
@@ -605,11 +605,11 @@ namespace LandeNix
         {
             StartProgress(ProgressMod.MTPEEPRead);
 
-            String replyPK = CSPacketMake.MKPK_ER();
+            String PK = CSPacketMake.MKPK_ER();
 
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[EEPRom Read Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[EEPRom Read Send Fail !!][" + PK + "]");
             }
         }
 
@@ -618,11 +618,11 @@ namespace LandeNix
             StartProgress(ProgressMod.MTPEEPWrite);
 
             // Board write uses the same register string as the IC EEPROM commands.
-            String replyPK = CSPacketMake.MKPK_EW(CDefineANSG04.T_Register.getWriteStr_ICEEPRom());
+            String PK = CSPacketMake.MKPK_EW(CDefineANSG04.T_Register.getWriteStr_ICEEPRom());
 
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[MTP EEPRom Write Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[MTP EEPRom Write Send Fail !!][" + PK + "]");
             }
         }
 
@@ -638,11 +638,11 @@ namespace LandeNix
 
             StartProgress(ProgressMod.ICEEPWrite);
 
-            String replyPK = CSPacketMake.MKPK_MW(CDefineANSG04.T_Register.getWriteStr_ICEEPRom());
+            String PK = CSPacketMake.MKPK_MW(CDefineANSG04.T_Register.getWriteStr_ICEEPRom());
 
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[IC EEPRom Write Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[IC EEPRom Write Send Fail !!][" + PK + "]");
             }
         }
 
@@ -652,11 +652,11 @@ namespace LandeNix
 
             StartProgress(ProgressMod.ICEEPVerify);
 
-            String replyPK = CSPacketMake.MKPK_MV(CDefineANSG04.T_Register.getWriteStr_ICEEPRom());
+            String PK = CSPacketMake.MKPK_MV(CDefineANSG04.T_Register.getWriteStr_ICEEPRom());
 
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[IC EEPRom Verify Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[IC EEPRom Verify Send Fail !!][" + PK + "]");
             }
         }
 
@@ -666,11 +666,11 @@ namespace LandeNix
 
             StartProgress(ProgressMod.ICEEPClear);
 
-            String replyPK = CSPacketMake.MKPK_MC();
+            String PK = CSPacketMake.MKPK_MC();
 
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[IC EEPRom Clear Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[IC EEPRom Clear Send Fail !!][" + PK + "]");
             }
         }
 
@@ -2408,11 +2408,11 @@ namespace LandeNix
 
                 StartProgress(ProgressMod.ChipIDChange);
 
-                String replyPK = CSPacketMake.MKPK_RH();
+                String PK = CSPacketMake.MKPK_RH();
 
-                if (!SendData(replyPK))
+                if (!SendData(PK))
                 {
-                    CLog.ERROUT("[Chip ID Change Send Fail !!][" + replyPK + "]");
+                    CLog.ERROUT("[Chip ID Change Send Fail !!][" + PK + "]");
                 }
             }
             catch (FormatException)
@@ -2503,11 +2503,11 @@ namespace LandeNix
 
                 // The packet is "01" + address + value; for address "06" and value "0A" it carries
                 // "01060A".
-                String replyPK = CSPacketMake.MKPK_RW("01" + dgvOneRegister[0, 0].Value.ToString() + dgvOneRegister[1, 0].Value.ToString());
+                String PK = CSPacketMake.MKPK_RW("01" + dgvOneRegister[0, 0].Value.ToString() + dgvOneRegister[1, 0].Value.ToString());
 
-                if (!SendData(replyPK))
+                if (!SendData(PK))
                 {
-                    CLog.ERROUT("[Register write one byte send failed !!][" + replyPK + "]");
+                    CLog.ERROUT("[Register write one byte send failed !!][" + PK + "]");
                 }
             }
             else
