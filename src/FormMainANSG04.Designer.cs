@@ -1570,7 +1570,7 @@ namespace LandeNix
             this.Btn_OneRegWrite.TabIndex = 33;
             this.Btn_OneRegWrite.Text = "Write";
             this.Btn_OneRegWrite.UseVisualStyleBackColor = true;
-            this.Btn_OneRegWrite.Click += new System.EventHandler(this.dgvWriteRegister_Click);
+            this.Btn_OneRegWrite.Click += new System.EventHandler(this.btnWriteOneRegister_Click);
             // 
             // Btn_OneRegRead
             // 

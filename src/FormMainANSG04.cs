@@ -2492,7 +2492,7 @@ namespace LandeNix
             
         }
 
-        private void dgvWriteRegister_Click(object sender, EventArgs e)
+        private void btnWriteOneRegister_Click(object sender, EventArgs e)
         {
             if (dgvOneRegister[0, 0].Value != null && dgvOneRegister[0, 0].Value.ToString() != "" && dgvOneRegister[1, 0].Value != null && dgvOneRegister[1, 0].Value.ToString() != "" )
             {
