@@ -561,11 +561,11 @@ namespace LandeNix
             // through EndProgress.
             StartProgress(ProgressMod.ICReset);
 
-            String replyPK = CSPacketMake.MKPK_RI();
+            String PK = CSPacketMake.MKPK_RI();
 
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[Chip Reset Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[Chip Reset Send Fail !!][" + PK + "]");
             }
         }
 
@@ -575,11 +575,11 @@ namespace LandeNix
 
             // The packet content comes from the register set, so it reflects whatever the grid
             // currently holds.
-            String replyPK = CSPacketMake.MKPK_RR(CDefineANSG04.T_Register.getReadStr());
+            String PK = CSPacketMake.MKPK_RR(CDefineANSG04.T_Register.getReadStr());
             
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[Register Read Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[Register Read Send Fail !!][" + PK + "]");
             }
     
             
@@ -593,11 +593,11 @@ namespace LandeNix
 
             StartProgress(ProgressMod.I2CWrite);
 
-            String replyPK = CSPacketMake.MKPK_RW(CDefineANSG04.T_Register.getWriteStr());
+            String PK = CSPacketMake.MKPK_RW(CDefineANSG04.T_Register.getWriteStr());
 
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[Register Write Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[Register Write Send Fail !!][" + PK + "]");
             }
         }
 
@@ -605,11 +605,11 @@ namespace LandeNix
         {
             StartProgress(ProgressMod.MTPEEPRead);
 
-            String replyPK = CSPacketMake.MKPK_ER();
+            String PK = CSPacketMake.MKPK_ER();
 
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[EEPRom Read Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[EEPRom Read Send Fail !!][" + PK + "]");
             }
         }
 
@@ -618,11 +618,11 @@ namespace LandeNix
             StartProgress(ProgressMod.MTPEEPWrite);
 
             // Board write uses the same register string as the IC EEPROM commands.
-            String replyPK = CSPacketMake.MKPK_EW(CDefineANSG04.T_Register.getWriteStr_ICEEPRom());
+            String PK = CSPacketMake.MKPK_EW(CDefineANSG04.T_Register.getWriteStr_ICEEPRom());
 
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[MTP EEPRom Write Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[MTP EEPRom Write Send Fail !!][" + PK + "]");
             }
         }
 
@@ -638,11 +638,11 @@ namespace LandeNix
 
             StartProgress(ProgressMod.ICEEPWrite);
 
-            String replyPK = CSPacketMake.MKPK_MW(CDefineANSG04.T_Register.getWriteStr_ICEEPRom());
+            String PK = CSPacketMake.MKPK_MW(CDefineANSG04.T_Register.getWriteStr_ICEEPRom());
 
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[IC EEPRom Write Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[IC EEPRom Write Send Fail !!][" + PK + "]");
             }
         }
 
@@ -652,11 +652,11 @@ namespace LandeNix
 
             StartProgress(ProgressMod.ICEEPVerify);
 
-            String replyPK = CSPacketMake.MKPK_MV(CDefineANSG04.T_Register.getWriteStr_ICEEPRom());
+            String PK = CSPacketMake.MKPK_MV(CDefineANSG04.T_Register.getWriteStr_ICEEPRom());
 
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[IC EEPRom Verify Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[IC EEPRom Verify Send Fail !!][" + PK + "]");
             }
         }
 
@@ -666,11 +666,11 @@ namespace LandeNix
 
             StartProgress(ProgressMod.ICEEPClear);
 
-            String replyPK = CSPacketMake.MKPK_MC();
+            String PK = CSPacketMake.MKPK_MC();
 
-            if (!SendData(replyPK))
+            if (!SendData(PK))
             {
-                CLog.ERROUT("[IC EEPRom Clear Send Fail !!][" + replyPK + "]");
+                CLog.ERROUT("[IC EEPRom Clear Send Fail !!][" + PK + "]");
             }
         }
 
@@ -1720,7 +1720,7 @@ namespace LandeNix
                 }
             }
 
-            for (int idx = 0; idx < 78; idx++)
+            for (int idx = 0; idx < CRegister.C_REG_CNT; idx++)
             {
                 CRegData RegData = CDefineANSG04.T_Register.getData(CRegister.C_REG_ADDR[idx]);
                 // Non-Admin users see only registers flagged IsComEN; Admin sees all, minus debug
@@ -1758,7 +1758,7 @@ namespace LandeNix
 
             // Must use exactly the same filter and order as InitDGV, or values would land beside
             // the wrong addresses.
-            for (int idx = 0; idx < 78; idx++)
+            for (int idx = 0; idx < CRegister.C_REG_CNT; idx++)
             {
                 CRegData RegData = CDefineANSG04.T_Register.getData(CRegister.C_REG_ADDR[idx]);
                 if (CDefine.T_LoginID == CDefine.LOGIN_ID.Admin || RegData.IsComEN)
@@ -1789,7 +1789,7 @@ namespace LandeNix
             CRegData RegData;
             // Walks all 78 registers without the InitDGV filter, so positions can differ from the
             // grid when registers are hidden.
-            for (int idx = 0; idx < 78; idx++)
+            for (int idx = 0; idx < CRegister.C_REG_CNT; idx++)
             {
                 RegData = CDefineANSG04.T_Register.getData(CRegister.C_REG_ADDR[idx]);
                 
@@ -2217,7 +2217,7 @@ namespace LandeNix
             String val = "";
             // Every register is saved, including ones hidden in the grid, as one line of
             // address+value pairs, e.g. "0103" then the next pair.
-            for (int idx = 0; idx < 78; idx++)
+            for (int idx = 0; idx < CRegister.C_REG_CNT; idx++)
             {
                 val += String.Format("{0}{1}", CRegister.C_REG_ADDR[idx], CDefineANSG04.T_Register.getData(CRegister.C_REG_ADDR[idx]).Value);
             }
@@ -2299,7 +2299,7 @@ namespace LandeNix
         private void InitTouch()
         {
             // Six display slots: CH0..CH3, DM1, DM2.
-            for (int idx = 0; idx < 6; idx++)
+            for (int idx = 0; idx < CDefineANSG04.C_MAX_CH_CNT; idx++)
             {
                 m_TP_LBList[idx].ForeColor = System.Drawing.SystemColors.WindowText;
                 m_TP_LBList[idx].BackColor = System.Drawing.SystemColors.ControlDark;
@@ -2309,7 +2309,7 @@ namespace LandeNix
 
         private void InitPercent()
         {
-            for (int idx = 0; idx < 6; idx++)
+            for (int idx = 0; idx < CDefineANSG04.C_MAX_CH_CNT; idx++)
             {
                 m_TP_TBList[idx].Text = "0";
             }
@@ -2322,7 +2322,7 @@ namespace LandeNix
         {
             Boolean[] EnArr = CDefineANSG04.T_MonitorData.ChannelEnable;
 
-            for (int idx = 0; idx < 6; idx++)
+            for (int idx = 0; idx < CDefineANSG04.C_MAX_CH_CNT; idx++)
             {
                 // Disabled channels always show as untouched with 0, whatever the monitor data
                 // holds.
@@ -2408,11 +2408,11 @@ namespace LandeNix
 
                 StartProgress(ProgressMod.ChipIDChange);
 
-                String replyPK = CSPacketMake.MKPK_RH();
+                String PK = CSPacketMake.MKPK_RH();
 
-                if (!SendData(replyPK))
+                if (!SendData(PK))
                 {
-                    CLog.ERROUT("[Chip ID Change Send Fail !!][" + replyPK + "]");
+                    CLog.ERROUT("[Chip ID Change Send Fail !!][" + PK + "]");
                 }
             }
             catch (FormatException)
@@ -2492,7 +2492,7 @@ namespace LandeNix
             
         }
 
-        private void dgvWriteRegister_Click(object sender, EventArgs e)
+        private void btnWriteOneRegister_Click(object sender, EventArgs e)
         {
             if (dgvOneRegister[0, 0].Value != null && dgvOneRegister[0, 0].Value.ToString() != "" && dgvOneRegister[1, 0].Value != null && dgvOneRegister[1, 0].Value.ToString() != "" )
             {
@@ -2503,11 +2503,11 @@ namespace LandeNix
 
                 // The packet is "01" + address + value; for address "06" and value "0A" it carries
                 // "01060A".
-                String replyPK = CSPacketMake.MKPK_RW("01" + dgvOneRegister[0, 0].Value.ToString() + dgvOneRegister[1, 0].Value.ToString());
+                String PK = CSPacketMake.MKPK_RW("01" + dgvOneRegister[0, 0].Value.ToString() + dgvOneRegister[1, 0].Value.ToString());
 
-                if (!SendData(replyPK))
+                if (!SendData(PK))
                 {
-                    CLog.ERROUT("[Register write one byte send failed !!][" + replyPK + "]");
+                    CLog.ERROUT("[Register write one byte send failed !!][" + PK + "]");
                 }
             }
             else
