@@ -1520,7 +1520,7 @@ namespace LandeNix
                 }
             }
 
-            for (int iCnt = 0, RC = 81; iCnt < RC; iCnt++)
+            for (int iCnt = 0, RC = CRegister.C_REG_CNT; iCnt < RC; iCnt++)
             {
                 // Com. Enable가 FALSE라도 Admin으로 로그인 하면
                 // 모든 레지스터를 볼 수 있도록 함
@@ -1559,7 +1559,7 @@ namespace LandeNix
         {
             int col_cnt = 0;
             int row_cnt = 0;
-            for (int iCnt = 0, RC = 81; iCnt < RC; iCnt++)
+            for (int iCnt = 0, RC = CRegister.C_REG_CNT; iCnt < RC; iCnt++)
             {
                 // Com. Enable가 FALSE라도 Admin으로 로그인 하면
                 // 모든 레지스터를 볼 수 있도록 함
@@ -1923,7 +1923,7 @@ namespace LandeNix
         {
             string buf = "";
             // 파일 포멧을 Write에 맞추어 생성
-            for (int iCnt = 0; iCnt < 81/* Write 레지스터 갯수 */; iCnt++)
+            for (int iCnt = 0; iCnt < CRegister.C_REG_CNT/* Write 레지스터 갯수 */; iCnt++)
             {
                 // Writes all 81 registers in address-table order as address plus value, with no
                 // separators. 81 entries of four characters make one 324-character line.
