@@ -1520,7 +1520,7 @@ namespace LandeNix
                 }
             }
 
-            for (int iCnt = 0, RC = CRegister.C_REG_CNT; iCnt < RC; iCnt++)
+            for (int iCnt = 0; iCnt < CRegister.C_REG_CNT; iCnt++)
             {
                 // Com. Enable가 FALSE라도 Admin으로 로그인 하면
                 // 모든 레지스터를 볼 수 있도록 함
@@ -1559,7 +1559,7 @@ namespace LandeNix
         {
             int col_cnt = 0;
             int row_cnt = 0;
-            for (int iCnt = 0, RC = CRegister.C_REG_CNT; iCnt < RC; iCnt++)
+            for (int iCnt = 0; iCnt < CRegister.C_REG_CNT; iCnt++)
             {
                 // Com. Enable가 FALSE라도 Admin으로 로그인 하면
                 // 모든 레지스터를 볼 수 있도록 함
