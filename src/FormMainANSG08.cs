@@ -1295,7 +1295,6 @@ namespace LandeNix
                 string RName = RData.Substring(i * 4, 2);
                 string RValue = RData.Substring(i * 4 + 2, 2);
                 int lvalue;
-                int tvalue;
 
                 switch (RName)
                 {
@@ -1340,13 +1339,12 @@ namespace LandeNix
                         lvalue = Convert.ToInt16(RValue, 16) & 0x1;
                         if (lvalue == 1)
                         {
-                            tvalue = 0;
+                            CDefineANSG08.T_EEPRomLoad = false;
                         }
                         else
                         {
-                            tvalue = 1;
+                            CDefineANSG08.T_EEPRomLoad = true;
                         }
-                        CDefineANSG08.T_EEPRomLoad = (tvalue != 0);
                         DisplayEEPRomLoad();
 
                         break;
