@@ -1404,7 +1404,7 @@ namespace LandeNix
                     dgvRegisters.Rows[i].Cells[j].Value = "";
                 }
             }
-            for (int i = 0; i < 89; i++)
+            for (int i = 0; i < CRegister.C_REG_CNT; i++)
             {
                 CRegData rd = CDefineANSG08.T_Register.getData(CRegister.C_REG_ADDR[i]);
 
@@ -1438,7 +1438,7 @@ namespace LandeNix
 
             // Must use the same filter and order as InitDGV, or values land beside the wrong
             // addresses.
-            for (int i = 0; i < 89; i++)
+            for (int i = 0; i < CRegister.C_REG_CNT; i++)
             {
                 CRegData rd = CDefineANSG08.T_Register.getData(CRegister.C_REG_ADDR[i]);
 
@@ -1472,7 +1472,7 @@ namespace LandeNix
             // Unlike InitDGV this walks all 89 slots without the role filter, so the cell
             // positions it checks can differ from the displayed layout whenever registers are
             // hidden.
-            for (int i = 0; i < 89; i++)
+            for (int i = 0; i < CRegister.C_REG_CNT; i++)
             {
                 CRegData rd = CDefineANSG08.T_Register.getData(CRegister.C_REG_ADDR[i]);
 
@@ -1866,7 +1866,7 @@ namespace LandeNix
         {
             String SaveFileStr = "";
 
-            for (int i = 0; i < 89; i++)
+            for (int i = 0; i < CRegister.C_REG_CNT; i++)
             {
                 // Each of the 89 registers is written as address followed by value, all on one
                 // line.
