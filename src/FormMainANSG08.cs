@@ -1949,7 +1949,7 @@ namespace LandeNix
         #region TOUCH / PERCENT
         private void InitTouch()
         {
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < CDefineANSG08.C_MAX_CH_CNT; i++)
             {
                 m_TP_LBList[i].ForeColor = System.Drawing.SystemColors.WindowText;
                 m_TP_LBList[i].BackColor = System.Drawing.SystemColors.ControlDark;
@@ -1959,7 +1959,7 @@ namespace LandeNix
 
         private void InitPercent()
         {
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < CDefineANSG08.C_MAX_CH_CNT; i++)
             {
                 m_TP_TBList[i].Text = "0";
             }
@@ -1971,7 +1971,7 @@ namespace LandeNix
             // is only written in ALL mode.
             bool[] ChEnable = CDefineANSG08.T_MonitorData.ChannelEnable;
 
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < CDefineANSG08.C_MAX_CH_CNT; i++)
             {
                 if (ChEnable[i] == false)
                 {
