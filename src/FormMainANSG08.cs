@@ -1295,7 +1295,6 @@ namespace LandeNix
                 string RName = RData.Substring(i * 4, 2);
                 string RValue = RData.Substring(i * 4 + 2, 2);
                 int lvalue;
-                int tvalue;
 
                 switch (RName)
                 {
@@ -1340,13 +1339,12 @@ namespace LandeNix
                         lvalue = Convert.ToInt16(RValue, 16) & 0x1;
                         if (lvalue == 1)
                         {
-                            tvalue = 0;
+                            CDefineANSG08.T_EEPRomLoad = false;
                         }
                         else
                         {
-                            tvalue = 1;
+                            CDefineANSG08.T_EEPRomLoad = true;
                         }
-                        CDefineANSG08.T_EEPRomLoad = (tvalue != 0);
                         DisplayEEPRomLoad();
 
                         break;
@@ -1406,7 +1404,7 @@ namespace LandeNix
                     dgvRegisters.Rows[i].Cells[j].Value = "";
                 }
             }
-            for (int i = 0; i < 89; i++)
+            for (int i = 0; i < CRegister.C_REG_CNT; i++)
             {
                 CRegData rd = CDefineANSG08.T_Register.getData(CRegister.C_REG_ADDR[i]);
 
@@ -1440,7 +1438,7 @@ namespace LandeNix
 
             // Must use the same filter and order as InitDGV, or values land beside the wrong
             // addresses.
-            for (int i = 0; i < 89; i++)
+            for (int i = 0; i < CRegister.C_REG_CNT; i++)
             {
                 CRegData rd = CDefineANSG08.T_Register.getData(CRegister.C_REG_ADDR[i]);
 
@@ -1474,7 +1472,7 @@ namespace LandeNix
             // Unlike InitDGV this walks all 89 slots without the role filter, so the cell
             // positions it checks can differ from the displayed layout whenever registers are
             // hidden.
-            for (int i = 0; i < 89; i++)
+            for (int i = 0; i < CRegister.C_REG_CNT; i++)
             {
                 CRegData rd = CDefineANSG08.T_Register.getData(CRegister.C_REG_ADDR[i]);
 
@@ -1868,7 +1866,7 @@ namespace LandeNix
         {
             String SaveFileStr = "";
 
-            for (int i = 0; i < 89; i++)
+            for (int i = 0; i < CRegister.C_REG_CNT; i++)
             {
                 // Each of the 89 registers is written as address followed by value, all on one
                 // line.
@@ -1951,7 +1949,7 @@ namespace LandeNix
         #region TOUCH / PERCENT
         private void InitTouch()
         {
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < CDefineANSG08.C_MAX_CH_CNT; i++)
             {
                 m_TP_LBList[i].ForeColor = System.Drawing.SystemColors.WindowText;
                 m_TP_LBList[i].BackColor = System.Drawing.SystemColors.ControlDark;
@@ -1961,7 +1959,7 @@ namespace LandeNix
 
         private void InitPercent()
         {
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < CDefineANSG08.C_MAX_CH_CNT; i++)
             {
                 m_TP_TBList[i].Text = "0";
             }
@@ -1973,7 +1971,7 @@ namespace LandeNix
             // is only written in ALL mode.
             bool[] ChEnable = CDefineANSG08.T_MonitorData.ChannelEnable;
 
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < CDefineANSG08.C_MAX_CH_CNT; i++)
             {
                 if (ChEnable[i] == false)
                 {
