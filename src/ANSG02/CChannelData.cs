@@ -112,7 +112,7 @@ namespace LandeNix.ANSG02
         {
             double x;
 
-            x = (double)m_dSumPercent;
+            x = m_dSumPercent;
 
             x = x / CDefineANSG02.T_AverageCnt;
             x = x / CDefineANSG02.T_SenseLoop;
@@ -127,7 +127,7 @@ namespace LandeNix.ANSG02
         {
             double x;
 
-            x = (double)m_dSumPercent;
+            x = m_dSumPercent;
 
             x = x / m_iDCnt;
             x = x / CDefineANSG02.T_SenseLoop;
