@@ -120,7 +120,7 @@ namespace LandeNix.ANSG02
         /// </summary>
         private int getChannel(string chStr)
         {
-            if (!C_DIC_CHANNEL_IDX.Keys.Contains<string>(chStr))
+            if (!C_DIC_CHANNEL_IDX.Keys.Contains(chStr))
                 return -1;
 
             int rtnIdx = C_DIC_CHANNEL_IDX[chStr];
