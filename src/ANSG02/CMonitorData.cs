@@ -16,7 +16,7 @@ namespace LandeNix.ANSG02
             get { return m_baChEnable; }
         }
 
-        private bool[] m_baChEnable = new bool[4];
+        private bool[] m_baChEnable = new bool[CDefineANSG02.C_MAX_CH_CNT];
         private List<CChannelData> m_listPercent = new List<CChannelData>();
         /// <summary>
         /// Values are not slot numbers: 8 and 9 are remapped in getChannel to slots 3 and 2, while
@@ -32,7 +32,7 @@ namespace LandeNix.ANSG02
 
         public CMonitorData()
         {
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < CDefineANSG02.C_MAX_CH_CNT; i++)
             {
                 m_listPercent.Add(new CChannelData(i));
                 m_baChEnable[i] = true;
@@ -41,24 +41,24 @@ namespace LandeNix.ANSG02
 
         public void Clear()
         {
-            for (int i=0; i<4; i++)
+            for (int i=0; i<CDefineANSG02.C_MAX_CH_CNT; i++)
             {
                 m_listPercent[i].Clear();
             }
             // Slot 2 is treated as always enabled; SetChEnable keeps the same rule.
-            m_baChEnable[2] = true;
+            m_baChEnable[CDefineANSG02.C_DUMMY1_CH_IDX] = true;
         }
 
         public void ClearTouch()
         {
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < CDefineANSG02.C_MAX_CH_CNT; i++)
             {
                 m_listPercent[i].ClearTouch();
             }
         }
         public void ClearPercent()
         {
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < CDefineANSG02.C_MAX_CH_CNT; i++)
             {
                 m_listPercent[i].ClearPercent();
             }
@@ -89,7 +89,7 @@ namespace LandeNix.ANSG02
         {
             bool[] btouch = new bool[8];
             BLib.CFun.IntToBinArr(Convert.ToInt16(touchStr, 16), btouch);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < CDefineANSG02.C_MAX_CH_CNT; i++)
             {
                 m_listPercent[i].Touch = btouch[i + 3];
             }
@@ -100,7 +100,7 @@ namespace LandeNix.ANSG02
             // Only bits 3 and 4 of the value are used, e.g. "18" gives 3, which sets the first two
             // enable flags; slot 2 is then forced back on.
             BLib.CFun.IntToBinArr((byte)((Convert.ToByte(Val, 16) & 0x18) >> 3), m_baChEnable);
-            m_baChEnable[2] = true;
+            m_baChEnable[CDefineANSG02.C_DUMMY1_CH_IDX] = true;
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace LandeNix.ANSG02
         {
             bool[] bval = new bool[8];
             BLib.CFun.IntToBinArr(Convert.ToInt16(Val, 16), bval);
-            m_baChEnable[3] = bval[6];
+            m_baChEnable[CDefineANSG02.C_DUMMY2_CH_IDX] = bval[6];
         }
 
         /// <summary>
