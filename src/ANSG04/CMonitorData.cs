@@ -13,7 +13,7 @@ namespace LandeNix.ANSG04
     {
         #region >>>>> variable All
 
-        private bool[] m_baChEnable = new bool[6] { false, false, false, false, false, false };
+        private bool[] m_baChEnable = new bool[CDefineANSG04.C_MAX_CH_CNT] { false, false, false, false, false, false };
         public bool[] ChannelEnable { get { return m_baChEnable; } }
         private List<CChannelData> m_listPercent = new List<CChannelData>();
         /// <summary>
@@ -35,7 +35,7 @@ namespace LandeNix.ANSG04
 
         public CMonitorData()
         {
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < CDefineANSG04.C_MAX_CH_CNT; i++)
             {
                 m_listPercent.Add(new CChannelData(i));
                 m_baChEnable[i] = true;
@@ -49,17 +49,17 @@ namespace LandeNix.ANSG04
 
         public void Clear()
         {
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < CDefineANSG04.C_MAX_CH_CNT; i++)
             {
                 m_listPercent[i].Clear();
             }
             // Only index 4 is re-enabled here. The other enable flags keep their values.
-            m_baChEnable[4] = true;
+            m_baChEnable[CDefineANSG04.C_DUMMY1_CH_IDX] = true;
         }
 
         public void ClearTouch()
         {
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < CDefineANSG04.C_MAX_CH_CNT; i++)
             {
                 m_listPercent[i].ClearTouch();
             }
@@ -67,7 +67,7 @@ namespace LandeNix.ANSG04
 
         public void ClearPercent()
         {
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < CDefineANSG04.C_MAX_CH_CNT; i++)
             {
                 m_listPercent[i].ClearPercent();
             }
@@ -103,7 +103,7 @@ namespace LandeNix.ANSG04
 
             // Only the first six touch bits are used.
             BLib.CFun.IntToBinArr(Convert.ToInt16(touchStr, 16), touch);
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < CDefineANSG04.C_MAX_CH_CNT; i++)
             {
                 m_listPercent[i].Touch = touch[i];
             }
@@ -113,7 +113,7 @@ namespace LandeNix.ANSG04
         {
             BLib.CFun.IntToBinArr(Convert.ToInt16(Val, 16), m_baChEnable);
             // This is set after the decode, which overwrites the whole array.
-            m_baChEnable[4] = true; // Touch default value : true
+            m_baChEnable[CDefineANSG04.C_DUMMY1_CH_IDX] = true; // Touch default value : true
         }
 
         public void SetChEnableDM2(string Val)
@@ -122,7 +122,7 @@ namespace LandeNix.ANSG04
 
             BLib.CFun.IntToBinArr(Convert.ToInt16(Val, 16), enFlag);
             // Only bit array entry 6 of the value is taken, and it goes to channel 5.
-            m_baChEnable[5] = enFlag[6];
+            m_baChEnable[CDefineANSG04.C_DUMMY2_CH_IDX] = enFlag[6];
         }
         #endregion Data set All
 
