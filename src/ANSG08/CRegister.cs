@@ -365,26 +365,26 @@ namespace LandeNix.ANSG08
         /// </summary>
         public string getReadStr()
         {
-            int i;
+            int iRegCount;
 
             if (CDefineANSG08.T_RegDebug == true)
             {
-                i = C_REG_CNT;
+                iRegCount = C_REG_CNT;
             }
             else
             {
-                i = C_REG_CNT - C_REG_CNT_DEBUG;
+                iRegCount = C_REG_CNT - C_REG_CNT_DEBUG;
             }
 
             // The X2 format gives two uppercase hex digits. Counts up to 255 fit in this byte.
-            m_sData = string.Format("{0:X2}", i);
+            m_sData = string.Format("{0:X2}", iRegCount);
 
-            for (int i2 = 0; i2 < C_REG_CNT; i2++)
+            for (int i = 0; i < C_REG_CNT; i++)
             {
-                if ( (m_DicRegVal[ C_REG_ADDR[i2] ].IsRegDebug == false) ||   // IsRegDebug == false 인 항목이거나 
-                    ((m_DicRegVal[ C_REG_ADDR[i2] ].IsRegDebug == true) && (CDefineANSG08.T_RegDebug == true)) ) // IsRegDebug == true 이고 Debug Mode 인 경우만
+                if ( (m_DicRegVal[ C_REG_ADDR[i] ].IsRegDebug == false) ||   // IsRegDebug == false 인 항목이거나 
+                    ((m_DicRegVal[ C_REG_ADDR[i] ].IsRegDebug == true) && (CDefineANSG08.T_RegDebug == true)) ) // IsRegDebug == true 이고 Debug Mode 인 경우만
                 {
-                    m_sData += string.Format("{0}", C_REG_ADDR[ i2 ]);
+                    m_sData += string.Format("{0}", C_REG_ADDR[ i ]);
                 }
             }
 
@@ -397,27 +397,27 @@ namespace LandeNix.ANSG08
         /// </summary>
         public string getWriteStr()
         {
-            int i;
+            int iRegCount;
 
             if (CDefineANSG08.T_RegDebug == true)
             {
-                i = C_REG_CNT;
+                iRegCount = C_REG_CNT;
             }
             else
             {
-                i = C_REG_CNT - C_REG_CNT_DEBUG;
+                iRegCount = C_REG_CNT - C_REG_CNT_DEBUG;
             }
 
-            m_sData = string.Format("{0:X2}", i);
+            m_sData = string.Format("{0:X2}", iRegCount);
 
-            for (int i2 = 0; i2 < C_REG_CNT; i2++)
+            for (int i = 0; i < C_REG_CNT; i++)
             {
-                if ((m_DicRegVal[C_REG_ADDR[i2]].IsRegDebug == false) ||   // IsRegDebug == false 인 항목이거나 
-                    ((m_DicRegVal[C_REG_ADDR[i2]].IsRegDebug == true) && (CDefineANSG08.T_RegDebug == true))) // IsRegDebug == true 이고 Debug Mode 인 경우만
+                if ((m_DicRegVal[C_REG_ADDR[i]].IsRegDebug == false) ||   // IsRegDebug == false 인 항목이거나 
+                    ((m_DicRegVal[C_REG_ADDR[i]].IsRegDebug == true) && (CDefineANSG08.T_RegDebug == true))) // IsRegDebug == true 이고 Debug Mode 인 경우만
                 {
                     // Value is appended as stored. It has to be exactly two hex characters, or the
                     // fixed four-character records fall out of step.
-                    m_sData += string.Format("{0}{1}", C_REG_ADDR[ i2 ], m_DicRegVal[ C_REG_ADDR[i2] ].Value );
+                    m_sData += string.Format("{0}{1}", C_REG_ADDR[ i ], m_DicRegVal[ C_REG_ADDR[i] ].Value );
                 }
             }
 
@@ -441,22 +441,22 @@ namespace LandeNix.ANSG08
 
             m_sData = string.Format("{0:X2}", n);
 
-            for (int i2 = 0; i2 < C_REG_CNT; i2++)
+            for (int i = 0; i < C_REG_CNT; i++)
             {
                 // This filter has to exclude exactly the registers that the count n above
                 // subtracts, or the header disagrees with the number of records that follow.
                 if (CDefine.T_LoginID == CDefine.LOGIN_ID.Admin)
                 {
-                    if (m_DicRegVal[C_REG_ADDR[i2]].IsRegDebug == true)
+                    if (m_DicRegVal[C_REG_ADDR[i]].IsRegDebug == true)
                         continue;
                 }
                 else
                 {
-                    if (m_DicRegVal[C_REG_ADDR[i2]].IsComEN == false)
+                    if (m_DicRegVal[C_REG_ADDR[i]].IsComEN == false)
                         continue;
                 }
 
-                m_sData += string.Format("{0}{1}", C_REG_ADDR[i2], m_DicRegVal[C_REG_ADDR[i2]].Value);
+                m_sData += string.Format("{0}{1}", C_REG_ADDR[i], m_DicRegVal[C_REG_ADDR[i]].Value);
             }
      
             return m_sData;
