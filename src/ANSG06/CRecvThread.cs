@@ -48,15 +48,15 @@ namespace LandeNix.ANSG06
 
                     // Start is always 0 here, so length nET+1 takes everything up to and including
                     // '#'. For example, "$AB#x" gives "$AB#".
-                    string sData2 = m_sRData.Substring(nIdx, nET+1);
+                    string sPacket = m_sRData.Substring(nIdx, nET+1);
                     // When several '$' come before one '#', only the last starts the packet. The
                     // earlier text is a broken fragment and is dropped.
-                    int nIn = sData2.LastIndexOf('$');
+                    int nIn = sPacket.LastIndexOf('$');
                     if (nIn > 0)
                     {
-                        sData2 = sData2.Substring(nIn);
+                        sPacket = sPacket.Substring(nIn);
                     }
-                    CRPacket rpkt = new CRPacket(sData2);
+                    CRPacket rpkt = new CRPacket(sPacket);
 
                     if (rpkt.IsPacket == true)
                     {
@@ -97,7 +97,7 @@ namespace LandeNix.ANSG06
                     }
                     else
                     {
-                        CLog.ERROUT("[RECV][ERROR PACKET][" + sData2 + "]");
+                        CLog.ERROUT("[RECV][ERROR PACKET][" + sPacket + "]");
                     }
                     // The handled text, including '#', is always removed, even for bad packets.
                     // This keeps the loop from parsing the same text again.
