@@ -17,7 +17,7 @@ namespace LandeNix.ANSG08
         
         public void DoWork()
         {
-            int iLen;
+            int iIn;
             string sPacket;
             CRPacket RPacket;
             // The flag is volatile, so a Stop() call from another thread is seen on the next loop
@@ -54,10 +54,10 @@ namespace LandeNix.ANSG08
                     // If another '$' comes before the '#', the earlier start never got its end, so
                     // only the text from the last '$' is parsed; for example "$AB$CD#" becomes
                     // "$CD#".
-                    iLen = sPacket.LastIndexOf('$');
-                    if(iLen != 0)
+                    iIn = sPacket.LastIndexOf('$');
+                    if(iIn != 0)
                     {
-                        sPacket = sPacket.Substring(iLen);
+                        sPacket = sPacket.Substring(iIn);
                     }
                     RPacket = new CRPacket(sPacket);
                     if (RPacket.IsPacket)
