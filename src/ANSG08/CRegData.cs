@@ -95,22 +95,22 @@ namespace LandeNix.ANSG08
         /// </summary>
         public void SetVal_BitCheck(string val)
         {
-            bool[] b1 = new bool[8];
-            bool[] b2 = new bool[8];
-            BLib.CFun.IntToBinArr(Convert.ToInt16(m_sValue, 16), b1);
-            BLib.CFun.IntToBinArr(Convert.ToInt16(val, 16), b2);
+            bool[] baOri = new bool[8];
+            bool[] baSet = new bool[8];
+            BLib.CFun.IntToBinArr(Convert.ToInt16(m_sValue, 16), baOri);
+            BLib.CFun.IntToBinArr(Convert.ToInt16(val, 16), baSet);
 
             for (int i = 0; i < 8; i++)
             {
                 //bit 순서 7~0 -> 0~7
                 if (m_baBEnable[7-i])
                 {
-                    b1[i] = b2[i];
+                    baOri[i] = baSet[i];
                 }
 
             }
             // Written back as two uppercase hex digits, e.g. 0x3C becomes "3C".
-            m_sValue = BLib.CFun.BinArrToInt(b1).ToString("X2");
+            m_sValue = BLib.CFun.BinArrToInt(baOri).ToString("X2");
         }
     }
 }
