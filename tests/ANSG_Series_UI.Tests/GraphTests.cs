@@ -31,11 +31,6 @@ namespace LandeNix.Tests
 			CDefineANSG04.T_SenseLoop = 0;
 		}
 
-		private static T Get<T>(object o, string name)
-		{
-			return (T)o.GetType().GetField(name, C_PRIVATE).GetValue(o);
-		}
-
 		[Fact]
 		public void Graph_AdminGetsSixCharts_TickShowsReading_OptionRangeReachesAxis()
 		{
@@ -43,7 +38,7 @@ namespace LandeNix.Tests
 			using (MDIPGraph graph = new MDIPGraph())
 			{
 				graph.Show();
-				List<FormGraphChildANSG04> children = Get<List<FormGraphChildANSG04>>(graph, "m_listChild_ANSG04");
+				List<FormGraphChildANSG04> children = TestUtil.Field<List<FormGraphChildANSG04>>(graph, "m_listChild_ANSG04");
 				Assert.Equal(6, children.Count);
 
 				// CH0 touched, reading 0xC8 = 200 / sense loop 10 * 0.1 = 2.00 %
@@ -53,10 +48,10 @@ namespace LandeNix.Tests
 				CDefineANSG04.T_MonitorData.GetData(0).SetPercentOneChannel("0000C8");
 				typeof(MDIPGraph).GetMethod("timer_Tick", C_PRIVATE).Invoke(graph, new object[] { null, EventArgs.Empty });
 
-				Chart chart = Get<Chart>(children[0], "Chart");
+				Chart chart = TestUtil.Field<Chart>(children[0], "Chart");
 				Assert.Equal(2.0, chart.Series[0].Points[FormGraphChildANSG04.C_MAX_DATA - 1].YValues[0]);
-				Assert.Equal("2.00%", Get<TextBox>(children[0], "TB_Percent").Text);
-				Assert.Equal(Color.DarkRed, Get<Panel>(children[0], "Panel_Form").BackColor);
+				Assert.Equal("2.00%", TestUtil.Field<TextBox>(children[0], "TB_Percent").Text);
+				Assert.Equal(Color.DarkRed, TestUtil.Field<Panel>(children[0], "Panel_Form").BackColor);
 
 				// What OptionMenu_Click does after the option dialog's OK; a reversed range is swapped
 				CDefine.T_GODList[0].Min = -5.0;
@@ -69,7 +64,7 @@ namespace LandeNix.Tests
 					child.SetChart();
 				}
 				Assert.Equal(new[] { -5.0, 20.0 }, new[] { chart.ChartAreas[0].AxisY.Minimum, chart.ChartAreas[0].AxisY.Maximum });
-				Axis axis1 = Get<Chart>(children[1], "Chart").ChartAreas[0].AxisY;
+				Axis axis1 = TestUtil.Field<Chart>(children[1], "Chart").ChartAreas[0].AxisY;
 				Assert.Equal(new[] { 1.0, 8.0 }, new[] { axis1.Minimum, axis1.Maximum });
 			}
 		}
@@ -80,7 +75,7 @@ namespace LandeNix.Tests
 			CDefine.T_LoginID = CDefine.LOGIN_ID.Engineer;
 			using (MDIPGraph graph = new MDIPGraph())
 			{
-				Assert.Equal(5, Get<List<FormGraphChildANSG04>>(graph, "m_listChild_ANSG04").Count);
+				Assert.Equal(5, TestUtil.Field<List<FormGraphChildANSG04>>(graph, "m_listChild_ANSG04").Count);
 			}
 		}
 
@@ -93,7 +88,7 @@ namespace LandeNix.Tests
 			CDefineANSG04.T_MDDisplay = CDefineANSG04.MDDisplay.Touch;
 			typeof(MDIPGraph).GetMethod("timer_Tick", C_PRIVATE).Invoke(graph, new object[] { null, EventArgs.Empty });
 			Assert.True(graph.IsDisposed);
-			Assert.False(Get<Timer>(graph, "timer").Enabled);
+			Assert.False(TestUtil.Field<Timer>(graph, "timer").Enabled);
 		}
 	}
 }
