@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using LandeNix.ANSG04;
@@ -12,8 +11,6 @@ namespace LandeNix.Tests
 	// Monitoring > Graph of ANSG04: MDIPGraph as FormMainANSG04.MM_Graph_Click opens it.
 	public class GraphTests : IDisposable
 	{
-		private const BindingFlags C_PRIVATE = BindingFlags.NonPublic | BindingFlags.Instance;
-
 		public GraphTests()
 		{
 			CDefine.T_ICKind = CDefine.ADIC.ANSG04;
@@ -46,7 +43,7 @@ namespace LandeNix.Tests
 				CDefineANSG04.T_MDDisplay = CDefineANSG04.MDDisplay.ALL;
 				CDefineANSG04.T_MonitorData.SetTouch("01");
 				CDefineANSG04.T_MonitorData.GetData(0).SetPercentOneChannel("0000C8");
-				typeof(MDIPGraph).GetMethod("timer_Tick", C_PRIVATE).Invoke(graph, new object[] { null, EventArgs.Empty });
+				TestUtil.Call(graph, "timer_Tick", null, EventArgs.Empty);
 
 				Chart chart = TestUtil.Field<Chart>(children[0], "Chart");
 				Assert.Equal(2.0, chart.Series[0].Points[FormGraphChildANSG04.C_MAX_DATA - 1].YValues[0]);
@@ -86,7 +83,7 @@ namespace LandeNix.Tests
 			MDIPGraph graph = new MDIPGraph();
 			graph.Show();
 			CDefineANSG04.T_MDDisplay = CDefineANSG04.MDDisplay.Touch;
-			typeof(MDIPGraph).GetMethod("timer_Tick", C_PRIVATE).Invoke(graph, new object[] { null, EventArgs.Empty });
+			TestUtil.Call(graph, "timer_Tick", null, EventArgs.Empty);
 			Assert.True(graph.IsDisposed);
 			Assert.False(TestUtil.Field<Timer>(graph, "timer").Enabled);
 		}
