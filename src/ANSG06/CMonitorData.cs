@@ -33,7 +33,7 @@ namespace LandeNix.ANSG06
 
         public CMonitorData()
         {
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < CDefineANSG06.C_MAX_CH_CNT; i++)
             {
                 m_listPercent.Add(new CChannelData(i));
                 m_baChEnable[i] = true;
@@ -42,22 +42,22 @@ namespace LandeNix.ANSG06
 
         public void Clear()
         {
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < CDefineANSG06.C_MAX_CH_CNT; i++)
                 m_listPercent[i].Clear();
 
             // Channel 6 is forced on after every clear, as in SetChEnable.
-            m_baChEnable[6] = true;
+            m_baChEnable[CDefineANSG06.C_DUMMY1_CH_IDX] = true;
         }
 
         public void ClearTouch()
         {
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < CDefineANSG06.C_MAX_CH_CNT; i++)
                 m_listPercent[i].ClearTouch();
         }
 
         public void ClearPercent()
         {
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < CDefineANSG06.C_MAX_CH_CNT; i++)
                 m_listPercent[i].ClearPercent();
         }
 
@@ -111,7 +111,7 @@ namespace LandeNix.ANSG06
             // CFun.IntToBinArr fills them.
             CFun.IntToBinArr(System.Convert.ToInt16(touchStr, 16), barr);
 
-            for (int i = 0; i < 8; i++) 
+            for (int i = 0; i < CDefineANSG06.C_MAX_CH_CNT; i++) 
                 m_listPercent[i].Touch = barr[i];
         }
 
@@ -120,14 +120,14 @@ namespace LandeNix.ANSG06
             // Overwrites the enable flags from the hex value and then forces channel 6 on whatever
             // the value held.
             CFun.IntToBinArr(System.Convert.ToInt16(Val, 16), m_baChEnable);
-            m_baChEnable[6] = true;
+            m_baChEnable[CDefineANSG06.C_DUMMY1_CH_IDX] = true;
         }
         public void SetChEnableDM2(string Val)
         {
             bool[] baEN = new bool[8];
             CFun.IntToBinArr(System.Convert.ToInt16(Val, 16), baEN);
             // Only bit 6 of this value is used, and it becomes channel 7's enable.
-            m_baChEnable[7] = baEN[6];
+            m_baChEnable[CDefineANSG06.C_DUMMY2_CH_IDX] = baEN[6];
         }
 
         //==============================================================//
