@@ -2021,7 +2021,7 @@ namespace LandeNix
         /// </summary>
         private void InitTouch()
         {
-            for (int CCnt = 0; CCnt < 8; CCnt++)
+            for (int CCnt = 0; CCnt < CDefineANSG06.C_MAX_CH_CNT; CCnt++)
             {
                 m_TP_LBList[CCnt].ForeColor = System.Drawing.SystemColors.WindowText;
                 m_TP_LBList[CCnt].BackColor = System.Drawing.SystemColors.ControlDark;
@@ -2031,7 +2031,7 @@ namespace LandeNix
 
         private void InitPercent()
         {
-            for (int CCnt = 0; CCnt < 8; CCnt++)
+            for (int CCnt = 0; CCnt < CDefineANSG06.C_MAX_CH_CNT; CCnt++)
             {
                 m_TP_TBList[CCnt].Text = "0";
             }
@@ -2044,7 +2044,7 @@ namespace LandeNix
             // Eight entries, in the same channel order as the control lists: index 6 and 7 are
             // channels 8 and 9.
             ChEN = CDefineANSG06.T_MonitorData.ChannelEnable;
-            for (int CCnt = 0; CCnt < 8; CCnt++)
+            for (int CCnt = 0; CCnt < CDefineANSG06.C_MAX_CH_CNT; CCnt++)
             {
                 // Disabled channels always show grey with "0", whatever the display mode.
                 if (!ChEN[CCnt]) // Channel Disable
