@@ -35,21 +35,21 @@ namespace LandeNix.ANSG02
                 {
                     // Text before the first '$' is discarded. With no '$' at all, no packet can
                     // start in the buffer, so all of it is dropped.
-                    int Len = m_sRData.IndexOf('$');
+                    int nIdx = m_sRData.IndexOf('$');
                     // go
-                    if (Len > 0)
+                    if (nIdx > 0)
                     {
-                        m_sRData = m_sRData.Substring(Len);
-                        Len = 0;
+                        m_sRData = m_sRData.Substring(nIdx);
+                        nIdx = 0;
                     }
-                    else if (Len < 0) { m_sRData = ""; break; }
+                    else if (nIdx < 0) { m_sRData = ""; break; }
 
 
-                    int nlen = m_sRData.IndexOf('#');
+                    int nET = m_sRData.IndexOf('#');
                     // No complete packet yet, so keep the buffer and wait for more data.
-                    if (nlen == -1) { break; }
+                    if (nET == -1) { break; }
                     // Packet Del ============
-                    string packet_str = m_sRData.Substring(Len, (nlen + 1));
+                    string packet_str = m_sRData.Substring(nIdx, (nET + 1));
 
                     // Packet confirm
                     int pk_strt = packet_str.LastIndexOf('$');
@@ -101,7 +101,7 @@ namespace LandeNix.ANSG02
                     }
                     // Consumes through the '#' even for an invalid packet, so a bad frame cannot
                     // stall the buffer.
-                    m_sRData = m_sRData.Substring(nlen + 1);
+                    m_sRData = m_sRData.Substring(nET + 1);
                 }
             }
         }
