@@ -120,7 +120,7 @@ namespace LandeNix
 			this.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-			this.Name = "FormGraphChildANSG08";
+			this.Name = "FormGraphChildANSG04";
 			this.Load += new System.EventHandler(this.FormGraphChild_Load);
 			this.Resize += new System.EventHandler(this.FormGraphChild_Resize);
 			this.Panel_Form.ResumeLayout(false);
