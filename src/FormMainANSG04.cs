@@ -2381,7 +2381,7 @@ namespace LandeNix
         private void CheckChipID()
         {
             // Register 06 in the register set is taken as the chip ID.
-            String str = CDefineANSG04.T_Register.getData("06").Value;
+            String str = CDefineANSG04.T_Register.getData(CDefineANSG04.C_CHIPID_ADDR).Value;
             if (str != CDefineANSG04.T_ChipID)
             {
                 CDefineANSG04.T_ChipID = str;

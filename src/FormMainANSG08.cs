@@ -2039,7 +2039,7 @@ namespace LandeNix
         {
             // Register 06 of the local register copy is taken as the chip ID; only a change
             // updates the shared value and the text box.
-            String CheckVal = CDefineANSG08.T_Register.getData("06").Value;
+            String CheckVal = CDefineANSG08.T_Register.getData(CDefineANSG08.C_CHIPID_ADDR).Value;
             if (CheckVal != CDefineANSG08.T_ChipID)
             {
                 CDefineANSG08.T_ChipID = CheckVal;
